@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace PelroLio.Models
+{
+    /// <summary>
+    /// Model of a request for Putting (saving) information about a log event.
+    /// </summary>
+    public class LogsModelRequest: BaseActionModelRequest
+    {
+        [JsonProperty("data")]
+        public object Data { get; set; }
+
+        public LogsModelRequest(SysInfoModel info, List<LogInfo> logs)
+            : base(info, null)
+        {
+            ACTION_REQ_CODE = EN_REQ_ACTION.putLog;
+            // The whole list goes out under the IDEvents key in one request.
+            Data = new
+            {
+                IDEvents = logs
+            };
+        }
+    }
+
+    public class LogsModelResponse : BaseActionModelResponse
+    {
+        [JsonConstructor]
+        public LogsModelResponse()
+        {
+        }
+    }
+
+    public class LogInfo
+    {
+        [JsonProperty("date")]
+        public string Date { get; set; }
+        [JsonProperty("time")]
+        public string Time { get; set; }
+        [JsonProperty("timeStamp")]
+        public long TimeStamp { get; set; }
+        [JsonProperty("utcTimeStamp")]
+        public string UtcDateTime { get; set; }
+        [JsonProperty("utcOffset")]
+        public string UtcOffset { get; set; }
+        [JsonProperty("IDEvent")]
+        public string Code { get; set; }
+        [JsonProperty("description")]
+        public string Description { get; set; }
+
+        /// <summary>
+        /// This hides object.ToString instead of overriding it, so it only runs when called through
+        /// a LogInfo-typed reference.
+        /// </summary>
+        public  string ToString()
+        {
+            return "[" + Date + " " + Time + "] " + Code + " " + Description;
+        }
+
+        public LogInfo()
+        {
+        }
+
+        public LogInfo(string code, DateTime dateTimeLog, string description = null)
+        {
+            Code = code;
+            Description = description;
+            // UTC fields come from the converted value, while Date and Time below keep the
+            // caller's local clock.
+            var timeStampOffset = dateTimeLog.ToUniversalTime();
+            UtcDateTime = timeStampOffset.ToString("yyyyMMddHHmmss");
+            // The "hh" in this format gives the 12-hour hour of the UTC time itself, so for
+            // 15:04:05 UTC this yields "030405".
+            UtcOffset = timeStampOffset.ToString("hhmmss");
+            // Ticks of the UTC time: 100 ns units since 0001-01-01.
+            TimeStamp = timeStampOffset.Ticks;
+            Date = dateTimeLog.ToString("yyyyMMdd");
+            Time = dateTimeLog.ToString("HHmmss");
+        }
+    }
+}
