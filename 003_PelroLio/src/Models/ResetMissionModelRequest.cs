@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using System;
-using static PelroLio.Models.BaseActionModel;
 
 namespace PelroLio.Models
 {

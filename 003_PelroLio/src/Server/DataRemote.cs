@@ -9,7 +9,6 @@ using System.Net;
 using System.IO;
 using PelroLio.RequestBuilder;
 using Newtonsoft.Json;
-using PelroLio.Login;
 using System.Net.Http;
 using System.Net.Http.Headers;
 

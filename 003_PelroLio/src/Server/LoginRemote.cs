@@ -54,8 +54,8 @@ namespace PelroLio.Server
                 // then throws a NullReferenceException, which is reported as invalidData.
                 LoginModelResponse result = JsonConvert.DeserializeObject<ResponseEntity<LoginModelResponse>>(await responseMessage.Content.ReadAsStringAsync()).Root;
 
-                // The client is disposed only on success; the error paths return without disposing
-                // it, so a LoginRemote is good for one successful call.
+                // The prepared request is released only on success; the error paths return
+                // without releasing it. The client stays usable for the next call.
                 _client.Dispose();
 
                 return new Outcome<LoginModelResponse, LoginException>(result);

@@ -1,0 +1,108 @@
+using System;
+using System.Globalization;
+using System.Net.Http;
+using Newtonsoft.Json;
+using PelroLio.Error;
+using PelroLio.Server;
+
+namespace PelroLio
+{
+    public static class DateTimeExtensions
+    {
+        /// <summary>
+        /// Seconds since 1970-01-01 UTC, read from the clock on every access.
+        /// </summary>
+        public static long UnixTimestamp => DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+    }
+
+    public static class StringExtensions
+    {
+        /// <summary>
+        /// The enum member named exactly by the text; null, blank or unknown text gives
+        /// defaultValue.
+        /// </summary>
+        public static T ToEnum<T>(this string value, T defaultValue) where T : struct
+        {
+            if (!string.IsNullOrWhiteSpace(value) && Enum.TryParse(value, false, out T result) && Enum.IsDefined(typeof(T), result))
+                return result;
+            return defaultValue;
+        }
+
+        /// <summary>
+        /// The integer the text holds. Text that is not one gives 0 when zeroOnError is set and
+        /// throws FormatException otherwise.
+        /// </summary>
+        public static int ToInt(this string value, bool zeroOnError)
+        {
+            if (int.TryParse(value?.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out int result))
+                return result;
+            if (zeroOnError)
+                return 0;
+            throw new FormatException($"'{value}' is not an integer");
+        }
+
+        /// <summary>
+        /// Joins a yyyyMMdd date and an HHmmss time (the time may be blank) into a DateTime; null
+        /// when either does not parse.
+        /// </summary>
+        public static DateTime? ToDateTime(this string date, string time)
+        {
+            string text = string.IsNullOrWhiteSpace(time) ? date?.Trim() : date?.Trim() + time.Trim();
+            string format = string.IsNullOrWhiteSpace(time) ? "yyyyMMdd" : "yyyyMMddHHmmss";
+            if (DateTime.TryParseExact(text, format, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime result))
+                return result;
+            return null;
+        }
+    }
+
+    public static class ExceptionExtensions
+    {
+        /// <summary>
+        /// Turns an exception caught by a data call into a failed Outcome: a server status through
+        /// DataException.FromRemoteException, then no connection, timeout, cancel and unreadable
+        /// JSON, else generic.
+        /// </summary>
+        public static Outcome<T, DataException> ReturnDataException<T>(this Exception ex)
+        {
+            switch (ex)
+            {
+                case RemoteException rex:
+                    return new Outcome<T, DataException>(DataException.FromRemoteException(rex));
+                case HttpRequestException _:
+                case InternetConnectionException _:
+                    return new Outcome<T, DataException>(new DataException(DataException.Types.nointernet, ex.Message, ex));
+                case TimeoutException _:
+                    return new Outcome<T, DataException>(new DataException(DataException.Types.timedOut, ex.Message, ex));
+                case OperationCanceledException _:
+                    return new Outcome<T, DataException>(new DataException(DataException.Types.canceled, ex.Message, ex));
+                case JsonException _:
+                    return new Outcome<T, DataException>(new DataException(DataException.Types.invalidData, ex.Message, ex));
+                default:
+                    return new Outcome<T, DataException>(new DataException(DataException.Types.generic, ex.Message, ex));
+            }
+        }
+
+        /// <summary>
+        /// The same mapping as ReturnDataException, for media calls.
+        /// </summary>
+        public static Outcome<T, MediaException> ReturnMediaException<T>(this Exception ex)
+        {
+            switch (ex)
+            {
+                case RemoteException rex:
+                    return new Outcome<T, MediaException>(MediaException.FromRemoteException(rex));
+                case HttpRequestException _:
+                case InternetConnectionException _:
+                    return new Outcome<T, MediaException>(new MediaException(MediaException.Types.nointernet, ex.Message, ex));
+                case TimeoutException _:
+                    return new Outcome<T, MediaException>(new MediaException(MediaException.Types.timedOut, ex.Message, ex));
+                case OperationCanceledException _:
+                    return new Outcome<T, MediaException>(new MediaException(MediaException.Types.canceled, ex.Message, ex));
+                case JsonException _:
+                    return new Outcome<T, MediaException>(new MediaException(MediaException.Types.invalidData, ex.Message, ex));
+                default:
+                    return new Outcome<T, MediaException>(new MediaException(MediaException.Types.generic, ex.Message, ex));
+            }
+        }
+    }
+}
