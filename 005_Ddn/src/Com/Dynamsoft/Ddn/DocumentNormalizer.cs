@@ -78,7 +78,7 @@ namespace Com.Dynamsoft.Ddn
         {
         }
 
-        public static string Version {
+        public static unsafe string Version {
             [Register ("getVersion", "()Ljava/lang/String;", "")]
             get {
                 // Static and registered without a connector, so Java cannot route this call to a
