@@ -197,6 +197,7 @@ namespace BrineZa.Droid
                 LoadApplication(new App(new DCVCameraEnhancer(this), new DCVDocumentNormalizer(), new DCVLicenseManager(this), null));
             else
                 LoadApplication(new App(null,null,null, null));
+            Xamarin.Forms.Application.Current.RequestedThemeChanged += Current_RequestedThemeChanged;
             // The lookup returns 0 when the dimension is missing, and App.TabbedBarHeight is then
             // left unchanged.
             int resourceId = this.Resources.GetIdentifier("design_bottom_navigation_height", "dimen", this.PackageName);

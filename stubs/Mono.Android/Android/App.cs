@@ -1,0 +1,210 @@
+// Stand-in for android.app (Mono.Android): activities, services and the application, and
+// AndroidHost, the phone they run on. What a user would see is kept on the activity and the host.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using Android.Content;
+using Android.Content.PM;
+using Android.Content.Res;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+
+namespace Android.App
+{
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ActivityAttribute : Attribute
+    {
+        public string Label { get; set; }
+        public string Icon { get; set; }
+        public string RoundIcon { get; set; }
+        public string Theme { get; set; }
+        public bool HardwareAccelerated { get; set; }
+        public bool MainLauncher { get; set; }
+        public ConfigChanges ConfigurationChanges { get; set; }
+        public LaunchMode LaunchMode { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    public sealed class IntentFilterAttribute : Attribute
+    {
+        public IntentFilterAttribute(string[] actions)
+        {
+            Actions = actions;
+        }
+
+        public string[] Actions { get; }
+        public string[] Categories { get; set; }
+        public string DataScheme { get; set; }
+        public string DataHost { get; set; }
+        public string DataPathPrefix { get; set; }
+        public bool AutoVerify { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ServiceAttribute : Attribute
+    {
+    }
+
+    [Register("android/app/Activity", DoNotGenerateAcw = true)]
+    public class Activity : Context
+    {
+        public ScreenOrientation RequestedOrientation { get; set; } = ScreenOrientation.Unspecified;
+
+        public Window Window { get; } = new Window();
+
+        public bool IsFinishing { get; private set; }
+
+        /// <summary>
+        /// Each permission request the app made, with its request code.
+        /// </summary>
+        public List<(string[] permissions, int requestCode)> RequestedPermissions { get; } = new List<(string[], int)>();
+
+        protected virtual void OnCreate(Bundle savedInstanceState)
+        {
+        }
+
+        protected virtual void OnResume()
+        {
+        }
+
+        protected virtual void OnPause()
+        {
+        }
+
+        protected virtual void OnNewIntent(Intent intent)
+        {
+        }
+
+        /// <summary>
+        /// The default back action closes the activity.
+        /// </summary>
+        public virtual void OnBackPressed()
+        {
+            Finish();
+        }
+
+        public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults)
+        {
+        }
+
+        public virtual void OnConfigurationChanged(Configuration newConfig)
+        {
+        }
+
+        public void RequestPermissions(string[] permissions, int requestCode)
+        {
+            RequestedPermissions.Add((permissions, requestCode));
+        }
+
+        public void Finish()
+        {
+            IsFinishing = true;
+        }
+
+        internal void PerformCreate(Bundle savedInstanceState) => OnCreate(savedInstanceState);
+
+        internal void PerformResume() => OnResume();
+
+        internal void PerformPause() => OnPause();
+
+        internal void PerformNewIntent(Intent intent) => OnNewIntent(intent);
+    }
+
+    [Register("android/app/Application", DoNotGenerateAcw = true)]
+    public class Application : Context
+    {
+        static Application current;
+
+        /// <summary>
+        /// The application's context, alive for the whole process.
+        /// </summary>
+        public static Context Context => current ?? (current = new Application());
+    }
+
+    [Register("android/app/Service", DoNotGenerateAcw = true)]
+    public abstract class Service : Context
+    {
+        public abstract IBinder OnBind(Intent intent);
+    }
+
+    /// <summary>
+    /// The host's part: the phone the app runs on (its configuration, density, storage, granted
+    /// permissions, installed apps), starting an activity and running its lifecycle, and what the
+    /// app started, bound and granted. Tests and examples/DroidHost drive it.
+    /// </summary>
+    public static class AndroidHost
+    {
+        public static Configuration Configuration { get; set; } = new Configuration();
+        public static float Density { get; set; } = 3f;
+        public static string StorageRoot { get; set; } = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "android-storage");
+        public static HashSet<string> GrantedPermissions { get; } = new HashSet<string>();
+        public static List<string> InstalledPackages { get; } = new List<string>();
+        public static List<Intent> StartedServices { get; } = new List<Intent>();
+        public static List<Intent> StartedActivities { get; } = new List<Intent>();
+        public static List<(Intent service, IServiceConnection connection)> BindRequests { get; } = new List<(Intent, IServiceConnection)>();
+        public static List<(string package, Android.Net.Uri uri, ActivityFlags flags)> UriGrants { get; } = new List<(string, Android.Net.Uri, ActivityFlags)>();
+
+        /// <summary>
+        /// A new phone: default configuration and device, nothing granted, started or bound.
+        /// </summary>
+        public static void Reset()
+        {
+            Configuration = new Configuration();
+            Density = 3f;
+            Build.Manufacturer = "Google";
+            Build.VERSION.SdkInt = BuildVersionCodes.Tiramisu;
+            GrantedPermissions.Clear();
+            InstalledPackages.Clear();
+            StartedServices.Clear();
+            StartedActivities.Clear();
+            BindRequests.Clear();
+            UriGrants.Clear();
+        }
+
+        /// <summary>
+        /// Launches the activity as Android does: the resources its Activity attribute names must
+        /// exist, then OnCreate and OnResume run.
+        /// </summary>
+        public static T Start<T>(Bundle savedInstanceState = null) where T : Activity, new()
+        {
+            AppResources.AppAssembly = typeof(T).Assembly;
+            ActivityAttribute activity = typeof(T).GetCustomAttribute<ActivityAttribute>();
+            AppResources.Require(activity?.Theme);
+            AppResources.Require(activity?.Icon);
+            AppResources.Require(activity?.RoundIcon);
+            T started = new T();
+            started.PerformCreate(savedInstanceState);
+            started.PerformResume();
+            return started;
+        }
+
+        public static void Pause(Activity activity) => activity.PerformPause();
+
+        public static void Resume(Activity activity) => activity.PerformResume();
+
+        public static void NewIntent(Activity activity, Intent intent) => activity.PerformNewIntent(intent);
+
+        public static void BackPressed(Activity activity) => activity.OnBackPressed();
+
+        public static void PermissionsResult(Activity activity, int requestCode, string[] permissions, Permission[] grantResults) =>
+            activity.OnRequestPermissionsResult(requestCode, permissions, grantResults);
+
+        /// <summary>
+        /// The phone's configuration changes (night mode, font scale, screen) while the activity
+        /// runs; it handles the change itself.
+        /// </summary>
+        public static void ChangeConfiguration(Activity activity, Configuration configuration)
+        {
+            Configuration = configuration;
+            activity.OnConfigurationChanged(configuration);
+        }
+
+        /// <summary>
+        /// The service an app bound to comes up: its connection hears of it.
+        /// </summary>
+        public static void ConnectService(IServiceConnection connection, ComponentName name, IBinder binder) => connection.OnServiceConnected(name, binder);
+
+        public static void DisconnectService(IServiceConnection connection, ComponentName name) => connection.OnServiceDisconnected(name);
+    }
+}
