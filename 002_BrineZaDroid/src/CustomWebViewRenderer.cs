@@ -14,6 +14,8 @@ using Xamarin.Forms.Platform.Android;
 using AWebView = Android.Webkit.WebView;
 using CustomWebView = BrineZa.Controls.CustomWebView;
 
+[assembly: ExportRenderer(typeof(BrineZa.Controls.CustomWebView), typeof(BrineZa.Droid.CustomWebViewRenderer))]
+
 namespace BrineZa.Droid
 {
     public class CustomWebViewRenderer : WebViewRenderer

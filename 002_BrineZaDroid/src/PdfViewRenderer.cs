@@ -15,6 +15,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using AWebView = Android.Webkit.WebView;
 
+[assembly: ExportRenderer(typeof(BrineZa.Controls.CustomPdfViewer), typeof(BrineZa.Droid.PdfViewRenderer))]
+
 namespace BrineZa.Droid
 {
     public class PdfViewRenderer : WebViewRenderer

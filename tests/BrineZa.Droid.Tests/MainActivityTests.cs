@@ -24,12 +24,7 @@ namespace BrineZa.Droid.Tests
     /// </summary>
     public class MainActivityTests
     {
-        static MainActivity Start(Action phone = null)
-        {
-            AndroidHost.Reset();
-            phone?.Invoke();
-            return AndroidHost.Start<MainActivity>();
-        }
+        static MainActivity Start(Action phone = null) => Phone.Start(phone);
 
         static App AppOf(MainActivity activity) => (App)activity.LoadedApplication;
 

@@ -2,6 +2,7 @@
 // AndroidHost, the phone they run on. What a user would see is kept on the activity and the host.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using Android.Content;
 using Android.Content.PM;
@@ -129,9 +130,71 @@ namespace Android.App
     }
 
     /// <summary>
+    /// A dialog window: its content comes from a layout of the app's own files, and the views it
+    /// finds must be in that layout, as on a phone.
+    /// </summary>
+    public class Dialog : Java.Lang.Object
+    {
+        static readonly System.Xml.Linq.XNamespace android = "http://schemas.android.com/apk/res/android";
+
+        readonly Dictionary<int, object> views = new Dictionary<int, object>();
+        System.Xml.Linq.XDocument layout;
+
+        public Dialog(Context context)
+        {
+            Context = context;
+        }
+
+        public Context Context { get; }
+
+        public Window Window { get; } = new Window();
+
+        public bool IsShowing { get; private set; }
+
+        /// <summary>
+        /// The name of the layout shown, such as "layout/webviewer".
+        /// </summary>
+        public string ContentLayout { get; private set; }
+
+        public void SetContentView(int layoutResID)
+        {
+            ContentLayout = AppResources.Name(layoutResID);
+            layout = AppResources.Xml(ContentLayout);
+            views.Clear();
+        }
+
+        /// <summary>
+        /// The layout's view with this id, null when it has none; a view of another class fails
+        /// the cast.
+        /// </summary>
+        public T FindViewById<T>(int id) where T : View
+        {
+            if (views.TryGetValue(id, out object found))
+                return (T)found;
+            string name = AppResources.Name(id);
+            var element = layout?.Root.DescendantsAndSelf().FirstOrDefault(e => ((string)e.Attribute(android + "id"))?.Replace("@+", "@") == "@" + name);
+            if (element == null)
+                return null;
+            string javaClass = typeof(T).GetCustomAttribute<RegisterAttribute>()?.Name.Replace('/', '.');
+            if (javaClass != element.Name.LocalName)
+                throw new InvalidCastException("Unable to convert instance of type '" + element.Name.LocalName + "' to type '" + typeof(T).FullName + "'.");
+            T view = Java.Interop.JniHost.GetObject<T>(Java.Interop.JniHost.NewObject(element.Name.LocalName.Replace('.', '/')));
+            views[id] = view;
+            return view;
+        }
+
+        public void Show()
+        {
+            IsShowing = true;
+            AndroidHost.ShownDialogs.Add(this);
+        }
+    }
+
+    /// <summary>
     /// The host's part: the phone the app runs on (its configuration, density, storage, granted
-    /// permissions, installed apps), starting an activity and running its lifecycle, and what the
-    /// app started, bound and granted. Tests and examples/DroidHost drive it.
+    /// permissions, installed apps), starting an activity and running its lifecycle, bringing up
+    /// the services the app bound, and what the app started, bound, granted and showed. Tests and
+    /// examples/DroidHost drive it.
     /// </summary>
     public static class AndroidHost
     {
@@ -144,6 +207,7 @@ namespace Android.App
         public static List<Intent> StartedActivities { get; } = new List<Intent>();
         public static List<(Intent service, IServiceConnection connection)> BindRequests { get; } = new List<(Intent, IServiceConnection)>();
         public static List<(string package, Android.Net.Uri uri, ActivityFlags flags)> UriGrants { get; } = new List<(string, Android.Net.Uri, ActivityFlags)>();
+        public static List<Dialog> ShownDialogs { get; } = new List<Dialog>();
 
         /// <summary>
         /// A new phone: default configuration and device, nothing granted, started or bound.
@@ -152,6 +216,8 @@ namespace Android.App
         {
             Configuration = new Configuration();
             Density = 3f;
+            StorageRoot = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "android-storage-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(StorageRoot, Android.OS.Environment.DirectoryDownloads));
             Build.Manufacturer = "Google";
             Build.VERSION.SdkInt = BuildVersionCodes.Tiramisu;
             GrantedPermissions.Clear();
@@ -160,6 +226,7 @@ namespace Android.App
             StartedActivities.Clear();
             BindRequests.Clear();
             UriGrants.Clear();
+            ShownDialogs.Clear();
         }
 
         /// <summary>
@@ -201,10 +268,26 @@ namespace Android.App
         }
 
         /// <summary>
-        /// The service an app bound to comes up: its connection hears of it.
+        /// A service comes up: each connection that asked to bind it (by its package, or by its
+        /// class) hears of it, with the binder the service gives.
         /// </summary>
-        public static void ConnectService(IServiceConnection connection, ComponentName name, IBinder binder) => connection.OnServiceConnected(name, binder);
+        public static void ConnectService(Service service)
+        {
+            foreach (var (intent, connection) in Bound(service))
+                connection.OnServiceConnected(new ComponentName(service.PackageName, service.GetType().FullName), service.OnBind(intent));
+        }
 
-        public static void DisconnectService(IServiceConnection connection, ComponentName name) => connection.OnServiceDisconnected(name);
+        /// <summary>
+        /// The service goes away: its connections hear of it.
+        /// </summary>
+        public static void DisconnectService(Service service)
+        {
+            foreach (var (intent, connection) in Bound(service))
+                connection.OnServiceDisconnected(new ComponentName(service.PackageName, service.GetType().FullName));
+        }
+
+        static IEnumerable<(Intent, IServiceConnection)> Bound(Service service) =>
+            BindRequests.Where(b => (b.service.Package ?? b.service.Component?.PackageName) == service.PackageName
+                && (b.service.Component == null || b.service.Component.ClassName == service.GetType().FullName)).ToArray();
     }
 }

@@ -6,6 +6,17 @@ using Android.Runtime;
 
 namespace Android
 {
+    /// <summary>
+    /// The framework's own resources (android.R).
+    /// </summary>
+    public sealed class Resource
+    {
+        public sealed class Color
+        {
+            public const int Transparent = 0x0106000d;
+        }
+    }
+
     public sealed class Manifest
     {
         public sealed class Permission
@@ -230,6 +241,15 @@ namespace Android.Views
 
         protected View(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
+        }
+
+        /// <summary>
+        /// Runs the action after the delay, on a timer of the host.
+        /// </summary>
+        public bool PostDelayed(Action action, long delayMillis)
+        {
+            System.Threading.Tasks.Task.Delay(TimeSpan.FromMilliseconds(delayMillis)).ContinueWith(_ => action());
+            return true;
         }
     }
 
