@@ -169,7 +169,7 @@ namespace PelroLio.Server
                 // A blank ServerFolder uploads into the server's current directory.
                 var ret = await client.UploadFiles(paths, (string.IsNullOrWhiteSpace(ServerFolder) ? "." : ServerFolder));
                 await _ftpClient.Disconnect();
-                if (ret != null && ret.Count >= 0)
+                if (ret != null && ret.Any(r => r.IsFailed))
                 {
                     return new Outcome<MediaModelResponse, MediaException>(new MediaException(MediaException.Types.ftpError));
                 }
@@ -189,7 +189,7 @@ namespace PelroLio.Server
     /// </summary>
     public static class FtpClientConstants
     {
-        public static readonly string FtpServerAddress = "0.0.0.0";
+        public static readonly string FtpServerAddress = "";
         public static readonly int FtpServerPort = 0;
         public static readonly string FtpServerFolder = "";
         public static readonly string Username = "";
