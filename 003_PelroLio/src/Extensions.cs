@@ -64,22 +64,9 @@ namespace PelroLio
         /// </summary>
         public static Outcome<T, DataException> ReturnDataException<T>(this Exception ex)
         {
-            switch (ex)
-            {
-                case RemoteException rex:
-                    return new Outcome<T, DataException>(DataException.FromRemoteException(rex));
-                case HttpRequestException _:
-                case InternetConnectionException _:
-                    return new Outcome<T, DataException>(new DataException(DataException.Types.nointernet, ex.Message, ex));
-                case TimeoutException _:
-                    return new Outcome<T, DataException>(new DataException(DataException.Types.timedOut, ex.Message, ex));
-                case OperationCanceledException _:
-                    return new Outcome<T, DataException>(new DataException(DataException.Types.canceled, ex.Message, ex));
-                case JsonException _:
-                    return new Outcome<T, DataException>(new DataException(DataException.Types.invalidData, ex.Message, ex));
-                default:
-                    return new Outcome<T, DataException>(new DataException(DataException.Types.generic, ex.Message, ex));
-            }
+            if (ex is RemoteException rex)
+                return new Outcome<T, DataException>(DataException.FromRemoteException(rex));
+            return new Outcome<T, DataException>(new DataException(Kind<DataException.Types>(ex), ex.Message, ex));
         }
 
         /// <summary>
@@ -87,22 +74,28 @@ namespace PelroLio
         /// </summary>
         public static Outcome<T, MediaException> ReturnMediaException<T>(this Exception ex)
         {
-            switch (ex)
-            {
-                case RemoteException rex:
-                    return new Outcome<T, MediaException>(MediaException.FromRemoteException(rex));
-                case HttpRequestException _:
-                case InternetConnectionException _:
-                    return new Outcome<T, MediaException>(new MediaException(MediaException.Types.nointernet, ex.Message, ex));
-                case TimeoutException _:
-                    return new Outcome<T, MediaException>(new MediaException(MediaException.Types.timedOut, ex.Message, ex));
-                case OperationCanceledException _:
-                    return new Outcome<T, MediaException>(new MediaException(MediaException.Types.canceled, ex.Message, ex));
-                case JsonException _:
-                    return new Outcome<T, MediaException>(new MediaException(MediaException.Types.invalidData, ex.Message, ex));
-                default:
-                    return new Outcome<T, MediaException>(new MediaException(MediaException.Types.generic, ex.Message, ex));
-            }
+            if (ex is RemoteException rex)
+                return new Outcome<T, MediaException>(MediaException.FromRemoteException(rex));
+            return new Outcome<T, MediaException>(new MediaException(Kind<MediaException.Types>(ex), ex.Message, ex));
+        }
+
+        /// <summary>
+        /// The error type, named alike in both error kinds, of an exception other than a server's.
+        /// </summary>
+        private static TTypes Kind<TTypes>(Exception ex) where TTypes : struct
+        {
+            string kind;
+            if (ex is HttpRequestException || ex is InternetConnectionException)
+                kind = "nointernet";
+            else if (ex is TimeoutException)
+                kind = "timedOut";
+            else if (ex is OperationCanceledException)
+                kind = "canceled";
+            else if (ex is JsonException)
+                kind = "invalidData";
+            else
+                kind = "generic";
+            return (TTypes)Enum.Parse(typeof(TTypes), kind);
         }
     }
 }
