@@ -3,13 +3,10 @@ using Android.Webkit;
 namespace BrineZa.Droid.Renderers
 {
     /// <summary>
-    /// The client of the app's web views: links keep loading inside the view.
+    /// The client of the app's web views: links keep loading inside the view, as a WebViewClient
+    /// does by default.
     /// </summary>
     public class SafeWebViewClient : WebViewClient
     {
-        public override bool ShouldOverrideUrlLoading(WebView view, IWebResourceRequest request)
-        {
-            return false;
-        }
     }
 }

@@ -31,7 +31,9 @@ namespace Android.Content
 
         static string Root => AppContext.BaseDirectory;
 
-        static XDocument Manifest => XDocument.Load(Path.Combine(Root, "AndroidManifest.xml"));
+        static readonly Lazy<XDocument> manifest = new Lazy<XDocument>(() => XDocument.Load(Path.Combine(Root, "AndroidManifest.xml")));
+
+        static XDocument Manifest => manifest.Value;
 
         internal static string PackageName => (string)Manifest.Root.Attribute("package");
 

@@ -95,15 +95,6 @@ namespace Android.OS
         public virtual void HandleMessage(Message msg)
         {
         }
-
-        /// <summary>
-        /// Runs the action after the delay, on a timer of the host.
-        /// </summary>
-        public bool PostDelayed(Action action, long delayMillis)
-        {
-            System.Threading.Tasks.Task.Delay(TimeSpan.FromMilliseconds(delayMillis)).ContinueWith(_ => action());
-            return true;
-        }
     }
 
     public sealed class Message : Java.Lang.Object
