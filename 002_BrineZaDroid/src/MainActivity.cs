@@ -307,6 +307,7 @@ namespace BrineZa.Droid
                     LoadApplication(new App(new DCVCameraEnhancer(this), new DCVDocumentNormalizer(), new DCVLicenseManager(this), notify_pag));
                 else
                     LoadApplication(new App(null, null, null, notify_pag));
+                Xamarin.Forms.Application.Current.RequestedThemeChanged += Current_RequestedThemeChanged;
             }
             catch (Exception ex)
             {

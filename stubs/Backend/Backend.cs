@@ -1,6 +1,7 @@
 // Stand-in for the back end PelroLio talks to, which can't be had: an ASP.NET Core minimal API whose
 // protocol is read from the client. It works from its own data file (data.json), checks the tokens
-// it issued, keeps what is put and reads it back, and computes distances from the coordinates.
+// it issued, accepts check lists, positions, logs and debugs, keeps and reads back events,
+// messages, orders, media and parameters, and computes distances from the coordinates.
 using System;
 using System.IO;
 using System.Linq;

@@ -1,4 +1,5 @@
-// The back end stand-in's state: data.json as loaded, the tokens it issued and what the app put.
+// The back end stand-in's state: data.json as loaded, the tokens it issued and what the app put
+// that it reads back.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,7 +18,6 @@ sealed class Store
     readonly Dictionary<string, JsonObject> settings = new Dictionary<string, JsonObject>();
     readonly Dictionary<string, List<JsonObject>> events = new Dictionary<string, List<JsonObject>>();
     readonly Dictionary<string, string> order = new Dictionary<string, string>();
-    readonly List<(string user, string kind, JsonNode item)> received = new List<(string, string, JsonNode)>();
     readonly Dictionary<string, Media> media = new Dictionary<string, Media>();
     readonly Dictionary<string, Queue<string>> commands;
     readonly List<JsonObject> messages;
@@ -177,7 +177,6 @@ sealed class Store
                 case "putPosition":
                 case "putLog":
                 case "putDebug":
-                    received.Add((uid, action, request?.DeepClone()));
                     return Wrap(new JsonObject());
                 default:
                     return (400, Error("Azione sconosciuta"));

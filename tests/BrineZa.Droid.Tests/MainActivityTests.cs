@@ -55,10 +55,12 @@ namespace BrineZa.Droid.Tests
             var phone = Start();
             var tablet = Start(() => AndroidHost.Configuration.ScreenLayout = ScreenLayout.SizeLarge);
             var huawei = Start(() => Build.Manufacturer = "HUAWEI");
+            var largeFontTablet = Start(() => { AndroidHost.Configuration.ScreenLayout = ScreenLayout.SizeLarge; AndroidHost.Configuration.FontScale = 1.3f; });
 
             Assert.Equal(ScreenOrientation.Portrait, phone.RequestedOrientation);
             Assert.Equal(ScreenOrientation.Unspecified, tablet.RequestedOrientation);
             Assert.Equal(ScreenOrientation.Unspecified, huawei.RequestedOrientation);
+            Assert.Equal(ScreenOrientation.Unspecified, largeFontTablet.RequestedOrientation);
         }
 
         [Fact]
@@ -152,9 +154,13 @@ namespace BrineZa.Droid.Tests
             var dark = (activity.Window.StatusBarColor, activity.Window.NavigationBarColor);
             AndroidHost.ChangeConfiguration(activity, new Configuration { UiMode = UiMode.NightNo });
             var light = (activity.Window.StatusBarColor, activity.Window.NavigationBarColor);
+            AndroidHost.NewIntent(activity, new Intent());
+            AndroidHost.ChangeConfiguration(activity, new Configuration { UiMode = UiMode.NightYes });
+            var darkAfterNewIntent = (activity.Window.StatusBarColor, activity.Window.NavigationBarColor);
 
             Assert.Equal((Android.Graphics.Color.Black, Android.Graphics.Color.Black), dark);
             Assert.Equal((App.PrimaryColor.ToAndroid(), App.PrimaryColor.ToAndroid()), light);
+            Assert.Equal(dark, darkAfterNewIntent);
         }
 
         [Fact]

@@ -82,10 +82,19 @@ namespace BrineZa.Droid.Tests
         }
 
         [Fact]
-        public void SendAfterDisconnectThrows()
+        public void ReconnectRaisesConnectedOnceAndSendAfterDisconnectThrows()
         {
+            int connected = 0;
+            EventHandler<EventArgs> heard = (s, e) => connected++;
+            Service.Connected += heard;
+            AndroidHost.DisconnectService(navigator);
+            AndroidHost.ConnectService(navigator);
+            Service.Connected -= heard;
+            bool reconnected = Service.IsConnected;
             AndroidHost.DisconnectService(navigator);
 
+            Assert.Equal(1, connected);
+            Assert.True(reconnected);
             Assert.False(Service.IsConnected);
             Assert.Throws<NullReferenceException>(() => Service.SendMessage());
         }

@@ -49,6 +49,7 @@ namespace BrineZa.Droid.DependencyServices
                 // Replies from the navigator arrive on the main thread through IncomingHandler.
                 clientMessenger = new Messenger(new IncomingHandler(Looper.MainLooper));
                 App.DebugLog("Service " + name.ClassName + " connected: " + IsConnected.ToString(), "[PTV]");
+                Connected?.Invoke(this, EventArgs.Empty);
             }
             catch (Exception ex)
             {

@@ -33,7 +33,16 @@ namespace Android.Content
 
         public virtual PackageManager PackageManager => new PackageManager();
 
-        public virtual Context CreateConfigurationContext(Configuration overrideConfiguration) => new ConfigurationContext(overrideConfiguration);
+        /// <summary>
+        /// As on a phone, the fields the override defines replace the device's; the others keep
+        /// the device's values.
+        /// </summary>
+        public virtual Context CreateConfigurationContext(Configuration overrideConfiguration) => new ConfigurationContext(new Configuration
+        {
+            FontScale = overrideConfiguration.FontScale > 0 ? overrideConfiguration.FontScale : AndroidHost.Configuration.FontScale,
+            ScreenLayout = overrideConfiguration.ScreenLayout != ScreenLayout.SizeUndefined ? overrideConfiguration.ScreenLayout : AndroidHost.Configuration.ScreenLayout,
+            UiMode = overrideConfiguration.UiMode != UiMode.Undefined ? overrideConfiguration.UiMode : AndroidHost.Configuration.UiMode,
+        });
 
         public virtual Permission CheckSelfPermission(string permission) => AndroidHost.GrantedPermissions.Contains(permission) ? Permission.Granted : Permission.Denied;
 
