@@ -13,6 +13,11 @@ namespace PelroLio
         /// Seconds since 1970-01-01 UTC, read from the clock on every access.
         /// </summary>
         public static long UnixTimestamp => DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+
+        /// <summary>
+        /// A UTC offset as "hhmmss", with a leading "-" west of UTC: -05:00 gives "-050000".
+        /// </summary>
+        public static string ToOffsetString(this TimeSpan offset) => (offset < TimeSpan.Zero ? "-" : "") + offset.ToString("hhmmss");
     }
 
     public static class StringExtensions

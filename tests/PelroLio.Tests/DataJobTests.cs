@@ -31,6 +31,25 @@ namespace PelroLio.Tests
             return read.Result.Data.MissionInfo.Destinations.SelectMany(s => s.Documents).Single(d => d.IDDocumento == document);
         }
 
+        /// <summary>
+        /// What build gives on a device five hours west of UTC.
+        /// </summary>
+        static T WestOfUtc<T>(Func<T> build)
+        {
+            string zone = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "Etc/GMT+5");
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                return build();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", zone);
+                TimeZoneInfo.ClearCachedData();
+            }
+        }
+
         [Fact]
         public async Task GetParametersSendsTheUserSettings()
         {
@@ -114,6 +133,7 @@ namespace PelroLio.Tests
             var sent = await Data.SendCheckList(new CheckListModelRequest(session, checks, 45.46, 9.19, "M100", null));
 
             Assert.True(sent.Result.Success);
+            Assert.Equal("-050000", WestOfUtc(() => new CheckListModelRequest(session, checks, 45.46, 9.19, "M100", null)).Data.UtcOffset);
         }
 
         [Fact]
@@ -147,6 +167,9 @@ namespace PelroLio.Tests
             var positions = await Data.SendPosition(session, new List<PositionInfo> { new PositionInfo(45.46, 9.19, "M100", DateTimeOffset.Now, null) });
 
             Assert.True(logs.Success && debugs.Success && positions.Success);
+            var log = WestOfUtc(() => new LogInfo("START", new DateTime(2026, 12, 14, 15, 4, 5)));
+            var oldFix = WestOfUtc(() => new PositionInfo(45.46, 9.19, "M100", DateTimeOffset.Now.AddMinutes(-30), null));
+            Assert.Equal(("-050000", "-050000"), (log.UtcOffset, oldFix.UtcOffset));
         }
 
         [Fact]
@@ -162,6 +185,7 @@ namespace PelroLio.Tests
             Assert.Equal(EN_MESSAGE_STATE.TOREAD, put.STATE);
             Assert.Equal(EN_MESSAGE_STATE.READ, read.STATE);
             Assert.Equal("Mario Rossi", read.ReadUser);
+            Assert.Equal(("-050000", "-050000"), WestOfUtc(() => (new REM_NewMessage("Arrivo", DateTime.Now, null, null).UtcOffset, new REM_MessageState("1", "1", DateTime.Now, null, null).UtcOffset)));
         }
 
         [Fact]

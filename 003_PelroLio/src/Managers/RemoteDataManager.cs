@@ -188,6 +188,7 @@ namespace PelroLio.Managers
                         response.Dispose();
                         return true;
                     }
+                    response.Dispose();
                     return false;
                 }
             }

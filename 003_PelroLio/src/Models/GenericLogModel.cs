@@ -27,15 +27,14 @@ namespace PelroLio.Models {
         public CheckListModelRequest(SysInfoModel inf, System.Collections.Generic.List<CheckListModel> checkList, double? lat, double? lon, String idMission, String idDocument)
         : base(inf, null){
             ACTION_REQ_CODE = EN_REQ_ACTION.putCheckLists;
-            // Local date and time are taken from separate clock reads, so a call made exactly at
-            // midnight can pair a date with the following day's time.
+            DateTime now = DateTime.Now;
             Data = new _CheckListModelData() {
                 CheckList = checkList,
-                Date = DateTime.Today.ToString("yyyyMMdd"),
-                Time = DateTime.Now.ToString("HHmmss"),
+                Date = now.ToString("yyyyMMdd"),
+                Time = now.ToString("HHmmss"),
                 TimeStamp = DateTimeExtensions.UnixTimestamp,
-                UtcDateTime = DateTime.Now.ToUniversalTime().ToString("yyyyMMddHHmmss"),
-                UtcOffset = DateTimeOffset.Now.Offset.ToString("hhmmss"),
+                UtcDateTime = now.ToUniversalTime().ToString("yyyyMMddHHmmss"),
+                UtcOffset = DateTimeOffset.Now.Offset.ToOffsetString(),
                 Latitude = lat,
                 Longitude = lon,
                 IDMission = idMission,

@@ -50,11 +50,7 @@ namespace PelroLio.Models
         [JsonProperty("description")]
         public string Description { get; set; }
 
-        /// <summary>
-        /// This hides object.ToString instead of overriding it, so it only runs when called through
-        /// a LogInfo-typed reference.
-        /// </summary>
-        public  string ToString()
+        public override string ToString()
         {
             return "[" + Date + " " + Time + "] " + Code + " " + Description;
         }
@@ -71,9 +67,8 @@ namespace PelroLio.Models
             // caller's local clock.
             var timeStampOffset = dateTimeLog.ToUniversalTime();
             UtcDateTime = timeStampOffset.ToString("yyyyMMddHHmmss");
-            // The "hh" in this format gives the 12-hour hour of the UTC time itself, so for
-            // 15:04:05 UTC this yields "030405".
-            UtcOffset = timeStampOffset.ToString("hhmmss");
+            // The caller's clock minus UTC: for 16:04:05 at +01:00 this yields "010000".
+            UtcOffset = (dateTimeLog - timeStampOffset).ToOffsetString();
             // Ticks of the UTC time: 100 ns units since 0001-01-01.
             TimeStamp = timeStampOffset.Ticks;
             Date = dateTimeLog.ToString("yyyyMMdd");

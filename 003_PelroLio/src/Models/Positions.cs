@@ -64,11 +64,7 @@ namespace PelroLio.Models
         [JsonProperty("note")]
         public string Note { get; set; }
 
-        /// <summary>
-        /// This hides object.ToString instead of overriding it, so it only runs when called through
-        /// a PositionInfo-typed reference.
-        /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             return "[" + Date + " " + Time + "] " + Latitude + ", " + Longitude + ", " + IDViaggio;
         }
@@ -86,15 +82,15 @@ namespace PelroLio.Models
             // timeStampOffset converted to UTC; the DateTime this produces has Kind Utc.
             var timeStamp = timeStampOffset.UtcDateTime;
             UtcDateTime = timeStamp.ToString("yyyyMMddHHmmss");
-            // Local now minus the fix time in UTC, so this mixes the offset with how old the fix
-            // is. TimeSpan "hhmmss" gives hours within a day, so 2 h 30 m gives "023000".
-            UtcOffset = (DateTime.Now - timeStamp).ToString("hhmmss");
+            DateTimeOffset now = DateTimeOffset.Now;
+            // The offset of the local clock that Date and Time below are read from.
+            UtcOffset = now.Offset.ToOffsetString();
             TimeStamp = timeStampOffset.UtcTicks;
             IDAutomezzo = idAutomezzo;
 
             // Date and Time record when the object was built, not when the fix was taken.
-            Date = DateTime.Today.ToString("yyyyMMdd");
-            Time = DateTime.Now.ToString("HHmmss");
+            Date = now.ToString("yyyyMMdd");
+            Time = now.ToString("HHmmss");
         }
     }
 }

@@ -22,8 +22,8 @@ namespace PelroLio.Models
 
             // UTC
             UtcDateTime = dt.ToUniversalTime().ToString("yyyyMMddHHmmss");
-            // Unsigned offset of the device's current zone, independent of dt.
-            UtcOffset = DateTimeOffset.Now.Offset.ToString("hhmmss");
+            // Offset of the device's current zone, independent of dt.
+            UtcOffset = DateTimeOffset.Now.Offset.ToOffsetString();
 
             // Stamp
             TimeStamp = dt.ToUniversalTime().Ticks;

@@ -21,9 +21,9 @@ namespace PelroLio.Models
             Time = dt.ToString("HHmmss");
             UtcDateTime = dt.ToUniversalTime().ToString("yyyyMMddHHmmss");
             // Offset is taken from the device's current zone, not from dt, so it may differ from
-            // dt's own offset across a daylight-saving change. Format "hhmmss" drops the sign, so
-            // +02:00 and -02:00 both give "020000".
-            UtcOffset = DateTimeOffset.Now.Offset.ToString("hhmmss");
+            // dt's own offset across a daylight-saving change. +02:00 gives "020000", -02:00
+            // "-020000".
+            UtcOffset = DateTimeOffset.Now.Offset.ToOffsetString();
             // Ticks of the UTC instant (100 ns units since year 1), not a Unix timestamp.
             TimeStamp = dt.ToUniversalTime().Ticks;
             Latitude = lat;

@@ -138,8 +138,7 @@ namespace PelroLio.Server
                 // Existing remote files are overwritten, and the remote folder is not created when
                 // absent.
                 var ret = await client.UploadFile(path, uploaddir, FtpRemoteExists.Overwrite, false);
-                // Each call connects and disconnects. If the upload throws, control jumps to the
-                // catch and this line is not reached.
+                // Each call connects and disconnects; a throwing upload disconnects in the catch.
                 await _ftpClient.Disconnect();
                 if (ret.IsFailure())
                 {
@@ -150,6 +149,8 @@ namespace PelroLio.Server
             }
             catch (Exception e)
             {
+                if (_ftpClient != null)
+                    await _ftpClient.Disconnect();
                 return new Outcome<MediaModelResponse, MediaException>(new MediaException(e));
             }
         }
@@ -178,6 +179,8 @@ namespace PelroLio.Server
             }
             catch (Exception e)
             {
+                if (_ftpClient != null)
+                    await _ftpClient.Disconnect();
                 return new Outcome<MediaModelResponse, MediaException>(new MediaException(e));
             }
         }

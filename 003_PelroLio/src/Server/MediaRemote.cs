@@ -60,11 +60,11 @@ namespace PelroLio.Server
                 // written.
                 ftpWebRequest.ContentLength = fileContents.Length;
 
-                Stream requestStream = ftpWebRequest.GetRequestStream();
+                using Stream requestStream = ftpWebRequest.GetRequestStream();
                 requestStream.Write(fileContents, 0, fileContents.Length);
                 requestStream.Close();
 
-                FtpWebResponse ftpWebResponse = (FtpWebResponse)ftpWebRequest.GetResponse();
+                using FtpWebResponse ftpWebResponse = (FtpWebResponse)ftpWebRequest.GetResponse();
 
                 return new Outcome<MediaModelResponse, MediaException>(new MediaModelResponse());
             }
@@ -178,7 +178,7 @@ namespace PelroLio.Server
 
                 // Uses a fresh HttpClient rather than the shared Client, so none of its base
                 // address or default headers apply; mediaUrl must be absolute.
-                var httpClient = new HttpClient();
+                using var httpClient = new HttpClient();
                 if (useBearerAuth)
                 {
                     // With bearer auth the id is appended as a path segment; without it mediaUrl
@@ -186,11 +186,11 @@ namespace PelroLio.Server
                     mediaUrl = mediaUrl + "/" + idMedia;
                 }
 
-                var request = new HttpRequestMessage(HttpMethod.Get, mediaUrl);
+                using var request = new HttpRequestMessage(HttpMethod.Get, mediaUrl);
                 if (useBearerAuth)
                     request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", info.Token);
 
-                HttpResponseMessage response = await httpClient.SendAsync(request, HttpCompletionOption.ResponseContentRead);
+                using HttpResponseMessage response = await httpClient.SendAsync(request, HttpCompletionOption.ResponseContentRead);
 
                 int statusCode = (int)response.StatusCode;
 
