@@ -146,7 +146,7 @@ namespace BrineZa.Droid
             }
             FirebasePushNotificationManager.Initialize(this, false, true, true);
 
-            CrossFirebasePushNotification.Current.OnNotificationReceived += (s, p) =>
+            notificationReceived = (s, p) =>
             {
                 try
                 {
@@ -180,14 +180,16 @@ namespace BrineZa.Droid
                     App.TrackError(ex);
                 }
             }; 
+            CrossFirebasePushNotification.Current.OnNotificationReceived += notificationReceived;
 
             try
             {
-                MainLocation.Current.LocationServiceConnected += (object sender, ServiceConnectedEventArgs e) =>
+                locationServiceConnected = (object sender, ServiceConnectedEventArgs e) =>
                 {
                     System.Console.WriteLine("ServiceConnected Event Raised");
                     MainLocation.Current.LocationService.LocationChanged += LocationService_LocationChanged;
                 };
+                MainLocation.Current.LocationServiceConnected += locationServiceConnected;
             }
             catch (Exception ex) { App.TrackError(ex); }
 
@@ -292,6 +294,24 @@ namespace BrineZa.Droid
         {
             base.OnPause();
             wakeLock?.Release();
+        }
+
+        FirebasePushNotificationDataEventHandler notificationReceived;
+        EventHandler<ServiceConnectedEventArgs> locationServiceConnected;
+
+        // The push and location objects outlive the activity, so a destroyed activity takes its
+        // handlers off them.
+        protected override void OnDestroy()
+        {
+            CrossFirebasePushNotification.Current.OnNotificationReceived -= notificationReceived;
+            try
+            {
+                MainLocation.Current.LocationServiceConnected -= locationServiceConnected;
+                if (MainLocation.Current.LocationService != null)
+                    MainLocation.Current.LocationService.LocationChanged -= LocationService_LocationChanged;
+            }
+            catch (Exception ex) { App.TrackError(ex); }
+            base.OnDestroy();
         }
 
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Android;
 using Android.App;
@@ -8,6 +9,7 @@ using Android.Content.PM;
 using Android.Content.Res;
 using Android.OS;
 using BrineZa.Droid.DependencyServices;
+using BrineZa.Droid.Services;
 using DDNXamarin.Droid;
 using Plugin.FirebasePushNotification;
 using Rg.Plugins.Popup.Pages;
@@ -100,6 +102,28 @@ namespace BrineZa.Droid.Tests
             Assert.Equal(("Stop 3", "Gate closed"), (withData.Title, withData.Message));
             Assert.Equal("messages", AppOf(activity).PageToOpen);
             Assert.Equal(("New message", "attenzione"), (withoutData.Title, withoutData.Message));
+        }
+
+        [Fact]
+        public void RelaunchedActivityHandlesEachPushAndLocationConnectionOnce()
+        {
+            AndroidHost.Destroy(Start());
+            var relaunched = AndroidHost.Start<MainActivity>();
+            var console = new StringWriter();
+            TextWriter standard = Console.Out;
+            Console.SetOut(console);
+            try
+            {
+                FirebasePushNotificationManager.DeliverNotification(null);
+                MainLocation.Current.OnServiceConnected(new ComponentName(relaunched.PackageName, typeof(LocationService).FullName), new LocationService().OnBind(null));
+            }
+            finally
+            {
+                Console.SetOut(standard);
+            }
+
+            Assert.Single(relaunched.Alerts);
+            Assert.Single(console.ToString().Split('\n'), line => line.Contains("ServiceConnected Event Raised"));
         }
 
         [Fact]

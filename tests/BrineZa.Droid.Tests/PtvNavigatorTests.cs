@@ -82,6 +82,15 @@ namespace BrineZa.Droid.Tests
         }
 
         [Fact]
+        public void OpenBcrFileViewsTheRouteFile()
+        {
+            Service.OpenBcrFile();
+
+            Intent started = AndroidHost.StartedActivities.Single();
+            Assert.Equal((Intent.ActionView, "file:///storage/emulated/0/route.bcr", "application/octet-stream"), (started.Action, started.Data?.ToString(), started.Type));
+        }
+
+        [Fact]
         public void ReconnectRaisesConnectedOnceAndSendAfterDisconnectThrows()
         {
             int connected = 0;

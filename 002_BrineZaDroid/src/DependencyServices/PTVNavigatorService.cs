@@ -104,11 +104,11 @@ namespace BrineZa.Droid.DependencyServices
             string path = "/storage/emulated/0/route.bcr";
             string uriPath = "file://" + path;
             var intent = new Android.Content.Intent(Android.Content.Intent.ActionView, Android.Net.Uri.Parse(uriPath));
-            intent.SetType("application/octet-stream");
+            intent.SetDataAndType(intent.Data, "application/octet-stream");
             intent.AddFlags(ActivityFlags.ReorderToFront);
             intent.AddFlags(ActivityFlags.NewTask);
 
-            Android.App.Application.Context.StartService(intent);
+            Android.App.Application.Context.StartActivity(intent);
         }
 
         //Other options to send BCR file , by filename to service , by content via intent

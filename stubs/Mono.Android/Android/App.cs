@@ -77,6 +77,10 @@ namespace Android.App
         {
         }
 
+        protected virtual void OnDestroy()
+        {
+        }
+
         /// <summary>
         /// The default back action closes the activity.
         /// </summary>
@@ -108,6 +112,8 @@ namespace Android.App
         internal void PerformResume() => OnResume();
 
         internal void PerformPause() => OnPause();
+
+        internal void PerformDestroy() => OnDestroy();
 
         internal void PerformNewIntent(Intent intent) => OnNewIntent(intent);
     }
@@ -208,12 +214,16 @@ namespace Android.App
         public static List<(Intent service, IServiceConnection connection)> BindRequests { get; } = new List<(Intent, IServiceConnection)>();
         public static List<(string package, Android.Net.Uri uri, ActivityFlags flags)> UriGrants { get; } = new List<(string, Android.Net.Uri, ActivityFlags)>();
         public static List<Dialog> ShownDialogs { get; } = new List<Dialog>();
+        static readonly List<Activity> running = new List<Activity>();
 
         /// <summary>
-        /// A new phone: default configuration and device, nothing granted, started or bound.
+        /// A new phone: the activities still running are destroyed; default configuration and
+        /// device, nothing granted, started or bound.
         /// </summary>
         public static void Reset()
         {
+            foreach (Activity activity in running.ToArray())
+                Destroy(activity);
             Configuration = new Configuration();
             Density = 3f;
             StorageRoot = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "android-storage-" + Guid.NewGuid().ToString("N"));
@@ -243,7 +253,17 @@ namespace Android.App
             T started = new T();
             started.PerformCreate(savedInstanceState);
             started.PerformResume();
+            running.Add(started);
             return started;
+        }
+
+        /// <summary>
+        /// The activity is destroyed, as when the user backs out of it; the process lives on.
+        /// </summary>
+        public static void Destroy(Activity activity)
+        {
+            running.Remove(activity);
+            activity.PerformDestroy();
         }
 
         public static void Pause(Activity activity) => activity.PerformPause();

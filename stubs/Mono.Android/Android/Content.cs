@@ -173,8 +173,19 @@ namespace Android.Content
             return this;
         }
 
+        /// <summary>
+        /// As on Android, setting the type clears the data.
+        /// </summary>
         public Intent SetType(string type)
         {
+            Data = null;
+            Type = type;
+            return this;
+        }
+
+        public Intent SetDataAndType(Android.Net.Uri data, string type)
+        {
+            Data = data;
             Type = type;
             return this;
         }
