@@ -82,7 +82,7 @@ namespace Com.Dynamsoft.Dce {
 				// the pointer after the constructor returns.
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null context is sent as a Java null. No managed check rejects it.
-				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 				// GetType() instead of this class's type lets a managed subclass instantiate its
 				// own Java wrapper class, so Java overrides call back into the subclass.
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;)V", GetType (), __args);
@@ -121,7 +121,7 @@ namespace Com.Dynamsoft.Dce {
 
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue ((attrs == null) ? IntPtr.Zero : ((global::Java.Lang.Object) attrs).Handle);
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Landroid/util/AttributeSet;)V", GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
@@ -155,7 +155,7 @@ namespace Com.Dynamsoft.Dce {
 
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
-				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue ((attrs == null) ? IntPtr.Zero : ((global::Java.Lang.Object) attrs).Handle);
 				// An int travels by value, so it needs no KeepAlive in the finally block.
 				__args [2] = new JniArgumentValue (defStyleAttr);
@@ -196,7 +196,7 @@ namespace Com.Dynamsoft.Dce {
 
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [4];
-				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue ((attrs == null) ? IntPtr.Zero : ((global::Java.Lang.Object) attrs).Handle);
 				__args [2] = new JniArgumentValue (defStyleAttr);
 				__args [3] = new JniArgumentValue (defStyleRes);
@@ -540,7 +540,7 @@ namespace Com.Dynamsoft.Dce {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null position is sent as a Java null.
-				__args [0] = new JniArgumentValue ((torchButtonPosition == null) ? IntPtr.Zero : ((global::Java.Lang.Object) torchButtonPosition).Handle);
+				__args [0] = new JniArgumentValue ((torchButtonPosition == null) ? IntPtr.Zero : torchButtonPosition.Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 				// The Point wrapper must outlive the call, or its handle could be released while
@@ -576,13 +576,13 @@ namespace Com.Dynamsoft.Dce {
 				// Argument order must follow the signature exactly: point, width, height, open
 				// image, close image.
 				JniArgumentValue* __args = stackalloc JniArgumentValue [5];
-				__args [0] = new JniArgumentValue ((torchButtonPosition == null) ? IntPtr.Zero : ((global::Java.Lang.Object) torchButtonPosition).Handle);
+				__args [0] = new JniArgumentValue ((torchButtonPosition == null) ? IntPtr.Zero : torchButtonPosition.Handle);
 				__args [1] = new JniArgumentValue (width);
 				__args [2] = new JniArgumentValue (height);
 				// Either image may be null and is then sent as a Java null. The two ints are not
 				// checked here.
-				__args [3] = new JniArgumentValue ((openImg == null) ? IntPtr.Zero : ((global::Java.Lang.Object) openImg).Handle);
-				__args [4] = new JniArgumentValue ((closeImg == null) ? IntPtr.Zero : ((global::Java.Lang.Object) closeImg).Handle);
+				__args [3] = new JniArgumentValue ((openImg == null) ? IntPtr.Zero : openImg.Handle);
+				__args [4] = new JniArgumentValue ((closeImg == null) ? IntPtr.Zero : closeImg.Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 				// Only the object arguments need keeping alive. width and height were copied by

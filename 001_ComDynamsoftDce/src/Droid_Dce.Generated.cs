@@ -64,7 +64,7 @@ namespace Com.Dynamsoft.Dce {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null context is sent as a null Java reference.
-				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 				// GetType() lets a managed subclass build an instance of its own Java type rather
 				// than the base view class.
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;)V", GetType (), __args);
@@ -90,7 +90,7 @@ namespace Com.Dynamsoft.Dce {
 
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue ((attrs == null) ? IntPtr.Zero : ((global::Java.Lang.Object) attrs).Handle);
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Landroid/util/AttributeSet;)V", GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
@@ -160,7 +160,7 @@ namespace Com.Dynamsoft.Dce {
 			
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
+					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : value.Handle);
 					// When this instance is a managed subclass, the call goes non-virtually to the
 					// Java method, so an override that calls base does not route back into itself.
 					_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
@@ -444,7 +444,7 @@ namespace Com.Dynamsoft.Dce {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					// Null is sent as a null Java reference; what Java does with it depends on the
 					// Java setter.
-					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
+					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : value.Handle);
 					_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 				} finally {
 					// Prevents value from being collected while Java is still using its handle.
