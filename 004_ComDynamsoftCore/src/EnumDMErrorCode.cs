@@ -168,13 +168,13 @@ namespace Com.Dynamsoft.Core
 		{
 			// A non-zero handle means the Java object already exists, for example when Java built
 			// a managed subclass. Creating a second one here would orphan it.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			// Creates the Java instance for the runtime type, which may be a subclass. The local
 			// reference is taken over before FinishCreateInstance runs the "()V" constructor, so
 			// the peer is registered by then.
-			global::Java.Interop.JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
+			global::Java.Interop.JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 			SetHandle (peerReference.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}

@@ -27,7 +27,7 @@ namespace Com.Dynamsoft.Core
 		/// class.
 		/// </summary>
 		[global::Android.Runtime.Register ("GEM_REV")]
-		public const int GemRev = -2147483648;
+		public const int GemRev = int.MinValue;
 
 		[global::Android.Runtime.Register ("GEM_SHARPEN_SMOOTH")]
 		public const int GemSharpenSmooth = 16;
@@ -79,11 +79,11 @@ namespace Com.Dynamsoft.Core
 		{
 			// Skip creation when a handle is already set, so one managed object never gets two
 			// Java peers.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			// Handle is set before FinishCreateInstance runs the Java constructor.
-			global::Java.Interop.JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
+			global::Java.Interop.JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 			SetHandle (peerReference.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}

@@ -23,7 +23,7 @@ namespace Com.Dynamsoft.Core
 		/// int.MinValue, the top bit only, shared with no other value here.
 		/// </summary>
 		[global::Android.Runtime.Register ("GTM_REV")]
-		public const int GtmRev = -2147483648;
+		public const int GtmRev = int.MinValue;
 
 		[global::Android.Runtime.Register ("GTM_SKIP")]
 		public const int GtmSkip = 0;
@@ -68,12 +68,12 @@ namespace Com.Dynamsoft.Core
 		public unsafe EnumGrayscaleTransformationMode () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Already bound to a Java object, so creating another would leave an orphan.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			// Take over the local reference before the Java constructor runs in
 			// FinishCreateInstance.
-			global::Java.Interop.JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
+			global::Java.Interop.JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 			SetHandle (peerReference.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}

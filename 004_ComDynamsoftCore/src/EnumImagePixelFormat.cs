@@ -96,12 +96,12 @@ namespace Com.Dynamsoft.Core
 		public unsafe EnumImagePixelFormat () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Non-zero handle: a Java peer already exists, so none is created.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			// SetHandle must come before FinishCreateInstance so the peer is registered when the
 			// constructor runs.
-			global::Java.Interop.JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
+			global::Java.Interop.JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 			SetHandle (peerReference.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}

@@ -20,7 +20,7 @@ namespace Com.Dynamsoft.Core
 		/// int.MinValue, the top bit only, with no overlap with 1, 2 or 4.
 		/// </summary>
 		[global::Android.Runtime.Register ("PDFRM_REV")]
-		public const int PdfrmRev = -2147483648;
+		public const int PdfrmRev = int.MinValue;
 
 		[global::Android.Runtime.Register ("PDFRM_VECTOR")]
 		public const int PdfrmVector = 2;
@@ -65,11 +65,11 @@ namespace Com.Dynamsoft.Core
 		public unsafe EnumPDFReadingMode () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Skip when already bound, so one managed object never gets two Java peers.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			// Take over the local reference, then run the Java "()V" constructor.
-			global::Java.Interop.JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
+			global::Java.Interop.JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 			SetHandle (peerReference.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}

@@ -35,7 +35,7 @@ namespace Com.Dynamsoft.Core
 		/// int.MinValue, the top bit only, above every other bit used here.
 		/// </summary>
 		[global::Android.Runtime.Register ("RPM_REV")]
-		public const int RpmRev = -2147483648;
+		public const int RpmRev = int.MinValue;
 
 		[global::Android.Runtime.Register ("RPM_SKIP")]
 		public const int RpmSkip = 0;
@@ -80,11 +80,11 @@ namespace Com.Dynamsoft.Core
 		public unsafe EnumRegionPredetectionMode () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Already bound to a Java object, so no second peer is made.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			// The handle is set before FinishCreateInstance runs the Java constructor.
-			global::Java.Interop.JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
+			global::Java.Interop.JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 			SetHandle (peerReference.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}

@@ -23,7 +23,7 @@ namespace Com.Dynamsoft.Core
 		/// int.MinValue (0x80000000), overlapping none of the other values.
 		/// </summary>
 		[global::Android.Runtime.Register ("SUM_REV")]
-		public const int SumRev = -2147483648;
+		public const int SumRev = int.MinValue;
 
 		[global::Android.Runtime.Register ("SUM_SKIP")]
 		public const int SumSkip = 0;
@@ -68,11 +68,11 @@ namespace Com.Dynamsoft.Core
 		public unsafe EnumScaleUpMode () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A set handle means the Java peer exists, so none is created.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			// Take over the local reference before FinishCreateInstance runs the constructor.
-			global::Java.Interop.JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
+			global::Java.Interop.JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 			SetHandle (peerReference.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}

@@ -20,7 +20,7 @@ namespace Com.Dynamsoft.Core
 		/// int.MinValue, the top bit only, which no other value here uses.
 		/// </summary>
 		[global::Android.Runtime.Register ("TDM_REV")]
-		public const int TdmRev = -2147483648;
+		public const int TdmRev = int.MinValue;
 
 		[global::Android.Runtime.Register ("TDM_SKIP")]
 		public const int TdmSkip = 0;
@@ -65,11 +65,11 @@ namespace Com.Dynamsoft.Core
 		public unsafe EnumTextureDetectionMode () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Skip creation when already bound, so one managed object never gets two Java peers.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			// The handle must be set before the Java constructor runs in FinishCreateInstance.
-			global::Java.Interop.JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
+			global::Java.Interop.JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 			SetHandle (peerReference.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}

@@ -100,8 +100,8 @@ namespace Com.Dynamsoft.Core
 				// Passing the runtime type lets a managed subclass get a matching Java instance.
 				// The handle must be set before FinishCreateInstance, which runs the Java
 				// constructor on it.
-				JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
-				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+				JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+				SetHandle (peerReference.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}

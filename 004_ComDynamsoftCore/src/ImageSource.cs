@@ -78,7 +78,7 @@ namespace Com.Dynamsoft.Core
 		{
 			// GetObjectClass yields a local reference, which dies with the current JNI frame. It
 			// is promoted to a global reference and the local one is freed.
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
@@ -109,7 +109,7 @@ namespace Com.Dynamsoft.Core
 					id_getImage = JNIEnv.GetMethodID (class_ref, "getImage", "()Lcom/dynamsoft/core/ImageData;");
 				// TransferLocalRef lets the wrapper take over and free the local reference
 				// returned by getImage.
-				return global::Java.Lang.Object.GetObject<Com.Dynamsoft.Core.ImageData> (JNIEnv.CallObjectMethod (((Java.Lang.Object) this).Handle, id_getImage), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<Com.Dynamsoft.Core.ImageData> (JNIEnv.CallObjectMethod (Handle, id_getImage), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 

@@ -64,8 +64,8 @@ namespace Com.Dynamsoft.Core
 			try {
 				// The handle is set before FinishCreateInstance because that call runs the Java
 				// constructor on it.
-				JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
-				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+				JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+				SetHandle (peerReference.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}
@@ -85,8 +85,8 @@ namespace Com.Dynamsoft.Core
 				__args [1] = new JniArgumentValue (point2);
 				__args [2] = new JniArgumentValue (point3);
 				__args [3] = new JniArgumentValue (point4);
-				JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("(Landroid/graphics/Point;Landroid/graphics/Point;Landroid/graphics/Point;Landroid/graphics/Point;)V", ((object) this).GetType (), __args);
-				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+				JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("(Landroid/graphics/Point;Landroid/graphics/Point;Landroid/graphics/Point;Landroid/graphics/Point;)V", GetType (), __args);
+				SetHandle (peerReference.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Landroid/graphics/Point;Landroid/graphics/Point;Landroid/graphics/Point;Landroid/graphics/Point;)V", this, __args);
 			} finally {
 				// Keeps the point wrappers reachable until the Java constructor has finished with
@@ -111,8 +111,8 @@ namespace Com.Dynamsoft.Core
 				__args [0] = new JniArgumentValue (quad);
 				// quad is handed to the Java Quadrilateral constructor that takes another
 				// Quadrilateral.
-				JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("(Lcom/dynamsoft/core/Quadrilateral;)V", ((object) this).GetType (), __args);
-				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+				JniObjectReference peerReference = _members.InstanceMethods.StartCreateInstance ("(Lcom/dynamsoft/core/Quadrilateral;)V", GetType (), __args);
+				SetHandle (peerReference.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Lcom/dynamsoft/core/Quadrilateral;)V", this, __args);
 			} finally {
 				// quad stays reachable until the Java constructor has returned.
@@ -185,8 +185,7 @@ namespace Com.Dynamsoft.Core
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// The single argument must match the signature "(Landroid/graphics/Point;)Z".
 				__args [0] = new JniArgumentValue (point);
-				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
 			} finally {
 				// point stays reachable until the Java call returns, so its handle is still valid
 				// during the call.
