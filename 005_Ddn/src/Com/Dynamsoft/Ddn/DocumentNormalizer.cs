@@ -150,7 +150,7 @@ namespace Com.Dynamsoft.Ddn
                 JniArgumentValue* __args = stackalloc JniArgumentValue [1];
                 // A null bitmap is sent as a null Java reference, and the Java method decides what
                 // happens.
-                __args [0] = new JniArgumentValue (sourceImage == null ? IntPtr.Zero : ((global::Java.Lang.Object) sourceImage).Handle);
+                __args [0] = new JniArgumentValue (sourceImage == null ? IntPtr.Zero : sourceImage.Handle);
                 // The invoke helper compares the runtime type with ThresholdType. For this class
                 // it dispatches virtually. For a managed subclass it calls the Java implementation
                 // nonvirtually, so base.DetectQuad from an override reaches Java and does not loop
@@ -191,7 +191,7 @@ namespace Com.Dynamsoft.Ddn
         {
             try {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-                __args [0] = new JniArgumentValue (sourceImage == null ? IntPtr.Zero : ((global::Java.Lang.Object) sourceImage).Handle);
+                __args [0] = new JniArgumentValue (sourceImage == null ? IntPtr.Zero : sourceImage.Handle);
                 var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("detectQuad.(Lcom/dynamsoft/core/ImageData;)[Lcom/dynamsoft/ddn/DetectedQuadResult;", this, __args);
                 return (global::Com.Dynamsoft.Ddn.DetectedQuadResult[]) JNIEnv.GetArray (__rm.Handle, JniHandleOwnership.TransferLocalRef, typeof (global::Com.Dynamsoft.Ddn.DetectedQuadResult));
             } finally {
@@ -307,18 +307,18 @@ namespace Com.Dynamsoft.Ddn
 
         // Metadata.xml XPath method reference: path="/api/package[@name='com.dynamsoft.ddn']/class[@name='DocumentNormalizer']/method[@name='nativeSaveToFile' and count(parameter)=2 and parameter[1][@type='com.dynamsoft.core.ImageData'] and parameter[2][@type='java.lang.String']]"
         [Register ("nativeSaveToFile", "(Lcom/dynamsoft/core/ImageData;Ljava/lang/String;)Lcom/dynamsoft/ddn/DocumentNormalizerException;", "")]
-        public static unsafe global::Com.Dynamsoft.Ddn.DocumentNormalizerException? NativeSaveToFile (global::Com.Dynamsoft.Core.ImageData p0, string p1)
+        public static unsafe global::Com.Dynamsoft.Ddn.DocumentNormalizerException? NativeSaveToFile (global::Com.Dynamsoft.Core.ImageData imageData, string filePath)
         {
-            IntPtr native_p1 = JNIEnv.NewString (p1);
+            IntPtr native_filePath = JNIEnv.NewString (filePath);
             try {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-                __args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-                __args [1] = new JniArgumentValue (native_p1);
+                __args [0] = new JniArgumentValue (imageData == null ? IntPtr.Zero : imageData.Handle);
+                __args [1] = new JniArgumentValue (native_filePath);
                 var __rm = _members.StaticMethods.InvokeObjectMethod ("nativeSaveToFile.(Lcom/dynamsoft/core/ImageData;Ljava/lang/String;)Lcom/dynamsoft/ddn/DocumentNormalizerException;", __args);
                 return global::Java.Lang.Object.GetObject<global::Com.Dynamsoft.Ddn.DocumentNormalizerException> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             } finally {
-                JNIEnv.DeleteLocalRef (native_p1);
-                    GC.KeepAlive (p0);
+                JNIEnv.DeleteLocalRef (native_filePath);
+                    GC.KeepAlive (imageData);
             }
         }
 
@@ -348,8 +348,8 @@ namespace Com.Dynamsoft.Ddn
         {
             try {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-                __args [0] = new JniArgumentValue (sourceImage == null ? IntPtr.Zero : ((global::Java.Lang.Object) sourceImage).Handle);
-                __args [1] = new JniArgumentValue (quad == null ? IntPtr.Zero : ((global::Java.Lang.Object) quad).Handle);
+                __args [0] = new JniArgumentValue (sourceImage == null ? IntPtr.Zero : sourceImage.Handle);
+                __args [1] = new JniArgumentValue (quad == null ? IntPtr.Zero : quad.Handle);
                 var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("normalize.(Landroid/graphics/Bitmap;Lcom/dynamsoft/core/Quadrilateral;)Lcom/dynamsoft/ddn/NormalizedImageResult;", this, __args);
                 // A null Java result maps to null, matching the nullable return type.
                 // TransferLocalRef hands the local reference to the wrapper.
@@ -386,8 +386,8 @@ namespace Com.Dynamsoft.Ddn
         {
             try {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-                __args [0] = new JniArgumentValue (sourceImage == null ? IntPtr.Zero : ((global::Java.Lang.Object) sourceImage).Handle);
-                __args [1] = new JniArgumentValue (quad == null ? IntPtr.Zero : ((global::Java.Lang.Object) quad).Handle);
+                __args [0] = new JniArgumentValue (sourceImage == null ? IntPtr.Zero : sourceImage.Handle);
+                __args [1] = new JniArgumentValue (quad == null ? IntPtr.Zero : quad.Handle);
                 var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("normalize.(Lcom/dynamsoft/core/ImageData;Lcom/dynamsoft/core/Quadrilateral;)Lcom/dynamsoft/ddn/NormalizedImageResult;", this, __args);
                 // A null Java result maps to null, matching the nullable return type.
                 return global::Java.Lang.Object.GetObject<global::Com.Dynamsoft.Ddn.NormalizedImageResult> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -425,7 +425,7 @@ namespace Com.Dynamsoft.Ddn
             try {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [2];
                 __args [0] = new JniArgumentValue (native_sourceFilePath);
-                __args [1] = new JniArgumentValue (quad == null ? IntPtr.Zero : ((global::Java.Lang.Object) quad).Handle);
+                __args [1] = new JniArgumentValue (quad == null ? IntPtr.Zero : quad.Handle);
                 var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("normalize.(Ljava/lang/String;Lcom/dynamsoft/core/Quadrilateral;)Lcom/dynamsoft/ddn/NormalizedImageResult;", this, __args);
                 return global::Java.Lang.Object.GetObject<global::Com.Dynamsoft.Ddn.NormalizedImageResult> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             } finally {
@@ -542,7 +542,7 @@ namespace Com.Dynamsoft.Ddn
         {
             try {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-                __args [0] = new JniArgumentValue (dce == null ? IntPtr.Zero : ((global::Java.Lang.Object) dce).Handle);
+                __args [0] = new JniArgumentValue (dce == null ? IntPtr.Zero : dce.Handle);
                 _members.InstanceMethods.InvokeVirtualVoidMethod ("setCameraEnhancer.(Lcom/dynamsoft/dce/CameraEnhancer;)V", this, __args);
             } finally {
                     // Holding the camera enhancer beyond this call is up to the Java side. This

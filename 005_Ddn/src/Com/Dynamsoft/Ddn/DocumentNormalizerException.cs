@@ -124,94 +124,94 @@ namespace Com.Dynamsoft.Ddn
         /// because ErrorCode returns the native numbers.
         /// </summary>
         [global::Android.Runtime.Register("DDN_CONTENT_NOT_FOUND")]
-        public const int DdnContentNotFound = (-50001);
+        public const int DdnContentNotFound = -50001;
 
         [global::Android.Runtime.Register("DM_BIND_DEVICE_FAILED")]
-        public const int DmBindDeviceFailed = (-20005);
+        public const int DmBindDeviceFailed = -20005;
 
         [global::Android.Runtime.Register("DM_DEVICE_NOT_MATCH")]
-        public const int DmDeviceNotMatch = (-20004);
+        public const int DmDeviceNotMatch = -20004;
 
         [global::Android.Runtime.Register("DM_FAILED_TO_REACH_DLS")]
-        public const int DmFailedToReachDls = (-20200);
+        public const int DmFailedToReachDls = -20200;
 
         [global::Android.Runtime.Register("DM_FILE_NOT_FOUND")]
-        public const int DmFileNotFound = (-10005);
+        public const int DmFileNotFound = -10005;
 
         [global::Android.Runtime.Register("DM_GET_MODE_ARGUMENT_ERROR")]
-        public const int DmGetModeArgumentError = (-10055);
+        public const int DmGetModeArgumentError = -10055;
 
         [global::Android.Runtime.Register("DM_HANDSHAKE_CODE_INVALID")]
-        public const int DmHandshakeCodeInvalid = (-20001);
+        public const int DmHandshakeCodeInvalid = -20001;
 
         [global::Android.Runtime.Register("DM_IMAGE_ORIENTATION_INVALID")]
-        public const int DmImageOrientationInvalid = (-10060);
+        public const int DmImageOrientationInvalid = -10060;
 
         [global::Android.Runtime.Register("DM_IMAGE_READ_FAILED")]
-        public const int DmImageReadFailed = (-10012);
+        public const int DmImageReadFailed = -10012;
 
         [global::Android.Runtime.Register("DM_INSTANCE_COUNT_OVER_LIMITED")]
-        public const int DmInstanceCountOverLimited = (-20008);
+        public const int DmInstanceCountOverLimited = -20008;
 
         [global::Android.Runtime.Register("DM_JSON_KEY_INVALID")]
-        public const int DmJsonKeyInvalid = (-10032);
+        public const int DmJsonKeyInvalid = -10032;
 
         [global::Android.Runtime.Register("DM_JSON_NAME_KEY_MISSING")]
-        public const int DmJsonNameKeyMissing = (-10034);
+        public const int DmJsonNameKeyMissing = -10034;
 
         [global::Android.Runtime.Register("DM_JSON_NAME_REFERENCE_INVALID")]
-        public const int DmJsonNameReferenceInvalid = (-10037);
+        public const int DmJsonNameReferenceInvalid = -10037;
 
         [global::Android.Runtime.Register("DM_JSON_NAME_VALUE_DUPLICATED")]
-        public const int DmJsonNameValueDuplicated = (-10035);
+        public const int DmJsonNameValueDuplicated = -10035;
 
         [global::Android.Runtime.Register("DM_JSON_PARSE_FAILED")]
-        public const int DmJsonParseFailed = (-10030);
+        public const int DmJsonParseFailed = -10030;
 
         [global::Android.Runtime.Register("DM_JSON_TYPE_INVALID")]
-        public const int DmJsonTypeInvalid = (-10031);
+        public const int DmJsonTypeInvalid = -10031;
 
         [global::Android.Runtime.Register("DM_JSON_VALUE_INVALID")]
-        public const int DmJsonValueInvalid = (-10033);
+        public const int DmJsonValueInvalid = -10033;
 
         [global::Android.Runtime.Register("DM_LICENSE_BUFFER_FAILED")]
-        public const int DmLicenseBufferFailed = (-20002);
+        public const int DmLicenseBufferFailed = -20002;
 
         [global::Android.Runtime.Register("DM_LICENSE_CLIENT_DLL_MISSING")]
-        public const int DmLicenseClientDllMissing = (-20007);
+        public const int DmLicenseClientDllMissing = -20007;
 
         [global::Android.Runtime.Register("DM_LICENSE_EXPIRED")]
-        public const int DmLicenseExpired = (-10004);
+        public const int DmLicenseExpired = -10004;
 
         [global::Android.Runtime.Register("DM_LICENSE_INIT_SEQUENCE_FAILED")]
-        public const int DmLicenseInitSequenceFailed = (-20009);
+        public const int DmLicenseInitSequenceFailed = -20009;
 
         [global::Android.Runtime.Register("DM_LICENSE_INTERFACE_CONFLICT")]
-        public const int DmLicenseInterfaceConflict = (-20006);
+        public const int DmLicenseInterfaceConflict = -20006;
 
         [global::Android.Runtime.Register("DM_LICENSE_INVALID")]
-        public const int DmLicenseInvalid = (-10003);
+        public const int DmLicenseInvalid = -10003;
 
         [global::Android.Runtime.Register("DM_LICENSE_SYNC_FAILED")]
-        public const int DmLicenseSyncFailed = (-20003);
+        public const int DmLicenseSyncFailed = -20003;
 
         [global::Android.Runtime.Register("DM_NO_LICENSE")]
-        public const int DmNoLicense = (-20000);
+        public const int DmNoLicense = -20000;
 
         [global::Android.Runtime.Register("DM_NO_MEMORY")]
-        public const int DmNoMemory = (-10001);
+        public const int DmNoMemory = -10001;
 
         [global::Android.Runtime.Register("DM_NULL_REFERENCE")]
-        public const int DmNullReference = (-10002);
+        public const int DmNullReference = -10002;
 
         [global::Android.Runtime.Register("DM_PARAMETER_VALUE_INVALID")]
-        public const int DmParameterValueInvalid = (-10038);
+        public const int DmParameterValueInvalid = -10038;
 
         [global::Android.Runtime.Register("DM_QUADRILATERAL_INVALID")]
-        public const int DmQuadrilateralInvalid = (-10057);
+        public const int DmQuadrilateralInvalid = -10057;
 
         [global::Android.Runtime.Register("DM_SET_MODE_ARGUMENT_ERROR")]
-        public const int DmSetModeArgumentError = (-10051);
+        public const int DmSetModeArgumentError = -10051;
 
         /// <summary>
         /// Only success is zero and every other code is negative, so a sign test separates success
@@ -221,16 +221,16 @@ namespace Com.Dynamsoft.Ddn
         public const int DmSuccess = 0;
 
         [global::Android.Runtime.Register("DM_TEMPLATE_NAME_INVALID")]
-        public const int DmTemplateNameInvalid = (-10036);
+        public const int DmTemplateNameInvalid = -10036;
 
         [global::Android.Runtime.Register("DM_TIMEOUT")]
-        public const int DmTimeout = (-10026);
+        public const int DmTimeout = -10026;
 
         [global::Android.Runtime.Register("DM_TRIAL_LICENSE")]
-        public const int DmTrialLicense = (-20010);
+        public const int DmTrialLicense = -20010;
 
         [global::Android.Runtime.Register("DM_UNKNOWN")]
-        public const int DmUnknown = (-10000);
+        public const int DmUnknown = -10000;
 
         internal static new IntPtr class_ref
         {

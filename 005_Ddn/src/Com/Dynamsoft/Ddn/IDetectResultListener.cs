@@ -145,9 +145,9 @@ namespace Com.Dynamsoft.Ddn
             JValue* __args = stackalloc JValue[3];
             __args[0] = new JValue(p0);
             // A null ImageData is passed to Java as a null reference.
-            __args[1] = new JValue(p1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+            __args[1] = new JValue(p1 == null ? IntPtr.Zero : p1.Handle);
             __args[2] = new JValue(native_p2);
-            JNIEnv.CallVoidMethod(((global::Java.Lang.Object) this).Handle, id_detectResultCallback_ILcom_dynamsoft_core_ImageData_arrayLcom_dynamsoft_ddn_DetectedQuadResult_, __args);
+            JNIEnv.CallVoidMethod(Handle, id_detectResultCallback_ILcom_dynamsoft_core_ImageData_arrayLcom_dynamsoft_ddn_DetectedQuadResult_, __args);
             if (p2 != null)
             {
                 JNIEnv.CopyArray(native_p2, p2);
@@ -210,7 +210,7 @@ namespace Com.Dynamsoft.Ddn
 
         public IDetectResultListenerImplementor(object sender) : base(JNIEnv.StartCreateInstance("mono/com/dynamsoft/ddn/DetectResultListenerImplementor", "()V"), JniHandleOwnership.TransferLocalRef)
         {
-            JNIEnv.FinishCreateInstance(((global::Java.Lang.Object) this).Handle, "()V");
+            JNIEnv.FinishCreateInstance(Handle, "()V");
             this.sender = sender;
         }
 

@@ -89,8 +89,8 @@ namespace Com.Dynamsoft.Ddn
                 
                 // The handle must be set before FinishCreateInstance, because that call runs the
                 // Java constructor on this.
-                JniObjectReference o = _members.InstanceMethods.StartCreateInstance("()V", this.GetType(), null);
-                SetHandle(o.Handle, JniHandleOwnership.TransferLocalRef);
+                var __r = _members.InstanceMethods.StartCreateInstance("()V", GetType(), null);
+                SetHandle(__r.Handle, JniHandleOwnership.TransferLocalRef);
                 _members.InstanceMethods.FinishCreateInstance("()V", this, null);
             } finally {
             }
