@@ -53,8 +53,8 @@ namespace BrineZa.Droid
             base.OnCreate(savedInstanceState);
 
             // Only phones are locked to portrait. Tablets, and every Huawei device as decided by
-            // isPad, keep free rotation.
-            if (!isPad(this))
+            // IsPad, keep free rotation.
+            if (!IsPad(this))
             {
                 RequestedOrientation = ScreenOrientation.Portrait;
             }
@@ -140,7 +140,7 @@ namespace BrineZa.Droid
 
             // Notification channels exist from API 26. The default channel must be named before
             // Initialize creates it.
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 26) {
+            if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.O) {
                 FirebasePushNotificationManager.DefaultNotificationChannelId = "FirebasePushNotificationChannel";
                 FirebasePushNotificationManager.DefaultNotificationChannelName = "General";
             }
@@ -150,8 +150,8 @@ namespace BrineZa.Droid
             {
                 try
                 {
-                    string notif_title = "attenzione";
-                    string notif_text = "New message";
+                    string notif_text = "attenzione";
+                    string notif_title = "New message";
                     Dictionary<string, string> data = new Dictionary<string, string>();
                     if (p.Data != null)
                     { 
@@ -159,11 +159,11 @@ namespace BrineZa.Droid
                         {
                             if (key.Key.Equals("body"))
                             {
-                                notif_title = key.Value?.ToString();
+                                notif_text = key.Value?.ToString();
                             }
                             if(key.Key.Equals("title"))
                             {
-                                notif_text = key.Value?.ToString();
+                                notif_title = key.Value?.ToString();
                             }
                             else
                             {  
@@ -173,7 +173,7 @@ namespace BrineZa.Droid
                     }
                     // The title and text keep their preset defaults when the payload has no
                     // matching keys or no data at all.
-                    App.CheckPushData(notif_text, notif_title, data);
+                    App.CheckPushData(notif_title, notif_text, data);
                 }
                 catch (Exception ex)
                 {
@@ -203,16 +203,14 @@ namespace BrineZa.Droid
             // The lookup returns 0 when the dimension is missing, and App.TabbedBarHeight is then
             // left unchanged.
             int resourceId = this.Resources.GetIdentifier("design_bottom_navigation_height", "dimen", this.PackageName);
-            int result = 0;
             if (resourceId > 0)
             {
-                result = this.Resources.GetDimensionPixelSize(resourceId);
-                var tabbartHeight = this.Resources.GetDimension(resourceId);
+                var tabBarHeight = this.Resources.GetDimension(resourceId);
 
                 var density = DeviceDisplay.MainDisplayInfo.Density;
                 // GetDimension is in pixels, and dividing by density gives Forms units. For
                 // example, 168 px at density 3 gives 56.
-                App.TabbedBarHeight = tabbartHeight / density;
+                App.TabbedBarHeight = tabBarHeight / density;
             }
              
         }
@@ -322,11 +320,11 @@ namespace BrineZa.Droid
             try
             {
                 base.OnNewIntent(intent);
-                string notify_pag = intent.GetStringExtra("type");
+                string pageToOpen = intent.GetStringExtra("type");
                 if (App.DYNAMSOFTENABLED)
-                    LoadApplication(new App(new DCVCameraEnhancer(this), new DCVDocumentNormalizer(), new DCVLicenseManager(this), notify_pag));
+                    LoadApplication(new App(new DCVCameraEnhancer(this), new DCVDocumentNormalizer(), new DCVLicenseManager(this), pageToOpen));
                 else
-                    LoadApplication(new App(null, null, null, notify_pag));
+                    LoadApplication(new App(null, null, null, pageToOpen));
                 Xamarin.Forms.Application.Current.RequestedThemeChanged += Current_RequestedThemeChanged;
             }
             catch (Exception ex)
@@ -357,7 +355,7 @@ namespace BrineZa.Droid
             }
         }
 
-        public static bool isPad(Context context)
+        public static bool IsPad(Context context)
         {
             if (App.MANUFACTORER == EN_MANUFACTORER.Huawei )
             {
@@ -372,25 +370,25 @@ namespace BrineZa.Droid
         {
             try
             {
-                bool Granted = true;
+                bool granted = true;
                 // One missing permission is enough to request the whole set again with request
                 // code 1000.
                 foreach (string p in Permissions)
                 {
                     // The Activity CheckSelfPermission is used above API 23. ContextCompat covers
                     // older levels.
-                    if ((int)Android.OS.Build.VERSION.SdkInt > 23)
+                    if (Android.OS.Build.VERSION.SdkInt > BuildVersionCodes.M)
                         {
                             if (CheckSelfPermission(p) != Android.Content.PM.Permission.Granted)
                             {
-                                Granted = false;
+                                granted = false;
                             }
                         }
                         else
                         {
                             if (ContextCompat.CheckSelfPermission(this, p) != Android.Content.PM.Permission.Granted)
                             {
-                                Granted = false;
+                                granted = false;
                             }
                         }
 
@@ -398,12 +396,12 @@ namespace BrineZa.Droid
 
                 // Notification permission exists from API 33. It is requested on every launch,
                 // separately, with request code 0.
-                if((int)Android.OS.Build.VERSION.SdkInt >= 33)
+                if(Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.Tiramisu)
                 {
                     ActivityCompat.RequestPermissions(this, new String[] { Manifest.Permission.PostNotifications }, 0);
                 }
 
-                if (!Granted)
+                if (!granted)
                     RequestPermissions(Permissions, 1000);
             }
             catch (Xamarin.Essentials.PermissionException eex)
