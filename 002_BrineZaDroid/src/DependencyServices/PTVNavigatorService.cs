@@ -82,7 +82,7 @@ namespace BrineZa.Droid.DependencyServices
 
         public void SendBcrMessage(string filecontent)
         {
-            Android.Net.Uri path = CretaeFileToExport(filecontent, "route1.bcr");
+            Android.Net.Uri path = CreateFileToExport(filecontent, "route1.bcr");
 
             if (path != null)
             {
@@ -117,9 +117,9 @@ namespace BrineZa.Droid.DependencyServices
             try
             {
                 var extDir = Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryDownloads).Path;
-                var path2 = System.IO.Path.Combine(extDir, filename);
-                System.IO.File.WriteAllText(path2, filecontent);
-                string uriPath = "file://" + path2;
+                var filePath = System.IO.Path.Combine(extDir, filename);
+                System.IO.File.WriteAllText(filePath, filecontent);
+                string uriPath = "file://" + filePath;
                 SendBcrByUrl(uriPath, filename);
             }
             catch (Exception ex)
@@ -129,7 +129,7 @@ namespace BrineZa.Droid.DependencyServices
 
         }
         //Create a file from string
-        private Android.Net.Uri CretaeFileToExport(string filecontent, string filename = "route1.bcr")
+        private Android.Net.Uri CreateFileToExport(string filecontent, string filename = "route1.bcr")
         {
             try
             {
@@ -141,15 +141,15 @@ namespace BrineZa.Droid.DependencyServices
                     Directory.CreateDirectory(extDir);
                 }
 
-                var path2 = System.IO.Path.Combine(extDir, filename);
-                if (System.IO.File.Exists(path2))
-                    System.IO.File.Delete(path2);
+                var filePath = System.IO.Path.Combine(extDir, filename);
+                if (System.IO.File.Exists(filePath))
+                    System.IO.File.Delete(filePath);
 
                 // ASCII encoding turns every non-ASCII character into '?', so route text must be
                 // plain ASCII.
-                File.WriteAllBytes(path2, Encoding.ASCII.GetBytes(filecontent));
+                File.WriteAllBytes(filePath, Encoding.ASCII.GetBytes(filecontent));
 
-                Java.IO.File javaFile = new Java.IO.File(path2);
+                Java.IO.File javaFile = new Java.IO.File(filePath);
                 
                 // The authority must match a FileProvider declared as package name plus
                 // ".fileprovider", and the file must lie under one of its configured paths.
@@ -158,7 +158,7 @@ namespace BrineZa.Droid.DependencyServices
                 // The navigator reads the content link through this grant even when the link
                 // travels only in a message, where no intent flag can grant access.
                 Ctx.GrantUriPermission(PTVConstants.PackageName, androidUri, ActivityFlags.GrantReadUriPermission);
-                App.DebugLog("File bcr created in" + path2, "[PTV]");
+                App.DebugLog("File bcr created in" + filePath, "[PTV]");
 
                 return androidUri;
             }
@@ -183,7 +183,7 @@ namespace BrineZa.Droid.DependencyServices
         {
             try
             {
-                var uri = CretaeFileToExport(filecontent, "route1.bcr");
+                var uri = CreateFileToExport(filecontent, "route1.bcr");
                 var intent = new Android.Content.Intent(Android.Content.Intent.ActionView, uri);
                 intent.SetAction(Android.Content.Intent.ActionView);
                 // Restricting the intent to one package means no chooser appears.
