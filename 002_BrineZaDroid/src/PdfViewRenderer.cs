@@ -30,7 +30,6 @@ namespace BrineZa.Droid
         protected override void OnElementChanged(ElementChangedEventArgs<Xamarin.Forms.WebView> e)
         {
             base.OnElementChanged(e);
-            int layout = Resource.Layout.webviewer;
             if (e.NewElement != null)
             {
                 var customWebView = e.NewElement as CustomPdfViewer;
