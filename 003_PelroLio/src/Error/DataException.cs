@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using PelroLio.Server;
 
 namespace PelroLio.Error {
@@ -51,7 +52,7 @@ namespace PelroLio.Error {
         /// </summary>
         public static DataException FromRemoteException(RemoteException exception)
         {
-            if (exception.StatusCode == 400)
+            if (exception.StatusCode == (int)HttpStatusCode.BadRequest)
                 return new DataException(DataException.Types.invalidData, "Errore dati non validi");
             else
                 return new DataException(DataException.Types.generic, "Errore generale");
@@ -100,7 +101,7 @@ namespace PelroLio.Error {
         /// </summary>
         public static LoginException FromRemoteException(RemoteException exception)
         {
-            if (exception.StatusCode == 400)
+            if (exception.StatusCode == (int)HttpStatusCode.BadRequest)
                 return new LoginException(LoginException.Types.invalidData, exception.Message);
             else
                 return new LoginException(LoginException.Types.generic, exception.Message);

@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using PelroLio.Server;
 
 namespace PelroLio
@@ -42,7 +43,7 @@ namespace PelroLio
         /// </summary>
         public static MediaException FromRemoteException(RemoteException exception)
         {
-            if (exception.StatusCode == 400)
+            if (exception.StatusCode == (int)HttpStatusCode.BadRequest)
                 return new MediaException(MediaException.Types.invalidData, exception.Message);
             else
                 return new MediaException(MediaException.Types.generic, exception.Message);

@@ -29,7 +29,7 @@ namespace PelroLio.Server
         /// The single status code treated as success by every call in this class. Other 2xx codes
         /// are turned into RemoteException failures.
         /// </summary>
-        private static readonly int dataSuccessCode = 200;
+        private static readonly int dataSuccessCode = (int)HttpStatusCode.OK;
         /// <summary>
         /// One client is shared by all calls on this instance. Each call prepares and then sends
         /// its request through it.
@@ -52,7 +52,6 @@ namespace PelroLio.Server
             try
             {
                 string resource = ClientConstants.Data.Resource.ResourcePath;
-                string authHeaderKey = ClientConstants.Data.HeaderKey.Authorization;
                 DeliveryStatesModelRequest request = new DeliveryStatesModelRequest(new SysInfoModel {IdUser = "30000" }, new List<DeliveryEventModel> { new DeliveryEventModel{ 
                     IDDocumento = "5465465",
                                 Date = "20220701",
@@ -113,7 +112,6 @@ namespace PelroLio.Server
                     return new Outcome<ParametersModelResponse, DataException>(new DataException(Types.authFailed));
 
                 string resource = ClientConstants.Data.Resource.ResourcePath;
-                string authHeaderKey = ClientConstants.Data.HeaderKey.Authorization;
                 // The user settings are optional and are passed to the request model unchanged,
                 // null included.
                 var request = new ParametersModelRequest(info, idMission, userSettings);
@@ -167,7 +165,6 @@ namespace PelroLio.Server
                     return new Outcome<MissionModelResponse, DataException>(new DataException(Types.authFailed));
 
                 string resource = ClientConstants.Data.Resource.ResourcePath;
-                string authHeaderKey = ClientConstants.Data.HeaderKey.Authorization;
                 var request = new MissionModelRequest(info, idMission);
 
                 _client.PrepareRequest(HttpMethod.Post, resource, request, null);
@@ -210,7 +207,6 @@ namespace PelroLio.Server
                     return new Outcome<MissionListModelResponse, DataException>(new DataException(Types.authFailed));
 
                 string resource = ClientConstants.Data.Resource.ResourcePath;
-                string authHeaderKey = ClientConstants.Data.HeaderKey.Authorization;
                 var request = new MissionListModelRequest(info);
 
                 _client.PrepareRequest(HttpMethod.Post, resource, request, null);
@@ -255,7 +251,6 @@ namespace PelroLio.Server
                     return new Outcome<TranslationsModelResponse, DataException>(new DataException(Types.authFailed));
 
                 string resource = ClientConstants.Data.Resource.ResourcePath;
-                string authHeaderKey = ClientConstants.Data.HeaderKey.Authorization;
                 var request = new TranslationsModelRequest(info,language);
 
                 _client.PrepareRequest(HttpMethod.Post, resource, request, null);
@@ -310,10 +305,7 @@ namespace PelroLio.Server
             {
                 // No session check is made here. The caller-built request is sent as it is.
                 string resource = ClientConstants.Data.Resource.ResourcePath;
-                string authHeaderKey = ClientConstants.Data.HeaderKey.Authorization;
-                var request = req;
-
-                _client.PrepareRequest(HttpMethod.Post, resource, request, null);
+                _client.PrepareRequest(HttpMethod.Post, resource, req, null);
 
                 resp = await _client.SendRequest();
                 statusCode = (int)resp.StatusCode;
@@ -356,7 +348,6 @@ namespace PelroLio.Server
                     return new Outcome<ResetMissionModelResponse, DataException>(new DataException(Types.authFailed));
 
                 string resource = ClientConstants.Data.Resource.ResourcePath;
-                string authHeaderKey = ClientConstants.Data.HeaderKey.Authorization;
                 // With a document id, only that single order is reset and the mission id is sent
                 // as null. Without one, the whole mission is reset.
                 var request = idDocumento== null ? new ResetMissionModelRequest(info, idMission) : new ResetMissionModelRequest(info, null, idDocumento);
@@ -399,10 +390,7 @@ namespace PelroLio.Server
                 // No session check is made here. The caller-built checklist request is posted
                 // unchanged.
                 string resource = ClientConstants.Data.Resource.ResourcePath;
-                string authHeaderKey = ClientConstants.Data.HeaderKey.Authorization;
-                var request = req;
-
-                _client.PrepareRequest(HttpMethod.Post, resource, request, null);
+                _client.PrepareRequest(HttpMethod.Post, resource, req, null);
 
                 resp = await _client.SendRequest();
                 statusCode = (int)resp.StatusCode;
@@ -436,7 +424,6 @@ namespace PelroLio.Server
                     return new Outcome<GetMessagesModelResponse, DataException>(new DataException(Types.authFailed));
 
                 string resource = ClientConstants.Data.Resource.ResourcePath;
-                string authHeaderKey = ClientConstants.Data.HeaderKey.Authorization;
                 var request = new GetMessagesModelRequest(info);
 
                 _client.PrepareRequest(HttpMethod.Post, resource, request, null);
@@ -475,7 +462,6 @@ namespace PelroLio.Server
                     return new Outcome<PutMessagesModelResponse, DataException>(new DataException(Types.authFailed));
 
                 string resource = ClientConstants.Data.Resource.ResourcePath;
-                string authHeaderKey = ClientConstants.Data.HeaderKey.Authorization;
                 var request = new PutMessagesModelRequest(info,messages);
 
                 _client.PrepareRequest(HttpMethod.Post, resource, request, null);
@@ -514,7 +500,6 @@ namespace PelroLio.Server
                     return new Outcome<PutMessagesStatusModelResponse, DataException>(new DataException(Types.authFailed));
 
                 string resource = ClientConstants.Data.Resource.ResourcePath;
-                string authHeaderKey = ClientConstants.Data.HeaderKey.Authorization;
                 var request = new PutMessagesStatusModelRequest(info,messageStates);
 
                 _client.PrepareRequest(HttpMethod.Post, resource, request, null);
@@ -558,7 +543,6 @@ namespace PelroLio.Server
                     return new Outcome<PutOrderModelResponse, DataException>(new DataException(Types.authFailed));
 
                 string resource = ClientConstants.Data.Resource.ResourcePath;
-                string authHeaderKey = ClientConstants.Data.HeaderKey.Authorization;
                 var request = new PutOrderModelRequest(info,idDocOrder);
 
                 _client.PrepareRequest(HttpMethod.Post, resource, request, null);
@@ -604,7 +588,6 @@ namespace PelroLio.Server
                     return new Outcome<DistanceMatrixModelResponse, DataException>(new DataException(Types.authFailed));
 
                 string resource = ClientConstants.Data.Resource.ResourcePath;
-                string authHeaderKey = ClientConstants.Data.HeaderKey.Authorization;
                 // Coordinates are passed through as arrays. Their length and order are handled
                 // only by the request model.
                 var request = new DistanceMatrixModelRequest(info, fromLatLon, toLatLon);
@@ -650,7 +633,6 @@ namespace PelroLio.Server
                     return new Outcome<EtaModelResponse, DataException>(new DataException(Types.authFailed));
 
                 string resource = ClientConstants.Data.Resource.ResourcePath;
-                string authHeaderKey = ClientConstants.Data.HeaderKey.Authorization;
                 // The start point is given as coordinates and the destination as a mission id. The
                 // server resolves the mission's location.
                 var request = new EtaModelRequest(info, fromLatLon, idMission);
@@ -688,7 +670,6 @@ namespace PelroLio.Server
                 // No session check is made here. Logs are sent even with null or invalid info,
                 // leaving the request model to decide.
                 string resource = ClientConstants.Data.Resource.ResourcePath;
-                string authHeaderKey = ClientConstants.Data.HeaderKey.Authorization;
                 var request = new LogsModelRequest(info,logs);
 
                 _client.PrepareRequest(HttpMethod.Post, resource, request, null);
@@ -724,7 +705,6 @@ namespace PelroLio.Server
             {
                 // No session check is made here, unlike the fetch calls.
                 string resource = ClientConstants.Data.Resource.ResourcePath;
-                string authHeaderKey = ClientConstants.Data.HeaderKey.Authorization;
                 var request = new DebugsModelRequest(info, debugs);
 
                 _client.PrepareRequest(HttpMethod.Post, resource, request, null);
@@ -760,7 +740,6 @@ namespace PelroLio.Server
             {
                 // No session check is made here. Positions are posted as given.
                 string resource = ClientConstants.Data.Resource.ResourcePath;
-                string authHeaderKey = ClientConstants.Data.HeaderKey.Authorization;
                 var request = new PositionsModelRequest(info,posList);
 
                 _client.PrepareRequest(HttpMethod.Post, resource, request, null);
@@ -795,9 +774,6 @@ namespace PelroLio.Server
             try
             {
                 string resource = ClientConstants.Data.Resource.ResourcePath;
-                string authHeaderKey = ClientConstants.Data.HeaderKey.Authorization;
-                Dictionary<string, string> headersList = new Dictionary<string, string>();
-                headersList.Add("", "");
                 // The version request needs no session info, so it can be made before login.
                 VersionRequest request = new VersionRequest();
 
@@ -844,9 +820,6 @@ namespace PelroLio.Server
             try
             {
                 string resource = ClientConstants.Data.Resource.ResourcePath;
-                string authHeaderKey = ClientConstants.Data.HeaderKey.Authorization;
-                Dictionary<string, string> headersList = new Dictionary<string, string>();
-                headersList.Add("", "");
                 // A bare string is sent as the request payload in place of a model.
                 RequestEntity<string> request = new RequestEntity<string>("testzipcall");
 

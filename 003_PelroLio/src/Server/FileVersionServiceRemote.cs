@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
 
@@ -29,7 +30,7 @@ namespace PelroLio.Server
             // Builds its own Client with the flag set to true instead of sharing one passed in.
             _client = new Client(true);
         }
-        private static readonly int versionSuccessCode = 200;
+        private static readonly int versionSuccessCode = (int)HttpStatusCode.OK;
 
         /// <summary>
         /// imsStore is sent inverted: storeExist true posts "0", false posts "1".
@@ -38,7 +39,6 @@ namespace PelroLio.Server
         {
             try
             {
-                HttpMethod hm = HttpMethod.Post;
                 string url = "ver.php";
                 Dictionary<string, string> postData = new Dictionary<string, string>()
                 {
@@ -46,7 +46,7 @@ namespace PelroLio.Server
                     {"appId",appId },
                     {"imsStore", storeExist ? "0" :"1" }
                 };
-                _client.PrepareRequest(hm, url, null, postData);
+                _client.PrepareRequest(HttpMethod.Post, url, null, postData);
 
                 HttpResponseMessage response = await _client.SendRequest();
 
@@ -57,10 +57,10 @@ namespace PelroLio.Server
                 if (!response.IsSuccessStatusCode || statusCode != versionSuccessCode)
                     throw new RemoteException(statusCode, response.ReasonPhrase);
 
-                string rr = await response.Content.ReadAsStringAsync();
+                string json = await response.Content.ReadAsStringAsync();
                 // A body of "null" or an empty body deserializes to null, which is returned as a
                 // successful Outcome, so callers must null-check the result.
-                FileVersionModel result = JsonConvert.DeserializeObject<FileVersionModel>(rr);
+                FileVersionModel result = JsonConvert.DeserializeObject<FileVersionModel>(json);
 
                 return new Outcome<FileVersionModel, DataException>(result);
             }
@@ -78,7 +78,6 @@ namespace PelroLio.Server
         {
             try
             {
-                HttpMethod hm = HttpMethod.Post;
                 string url = "sys.php";
                 Dictionary<string, string> postData = new Dictionary<string, string>()
                 {
@@ -93,7 +92,7 @@ namespace PelroLio.Server
                     {"language",info.Language},
                     {"deviceModel",info.DeviceModel},
                 };
-                _client.PrepareRequest(hm, url, null, postData);
+                _client.PrepareRequest(HttpMethod.Post, url, null, postData);
 
                 HttpResponseMessage response = await _client.SendRequest();
 
@@ -103,8 +102,8 @@ namespace PelroLio.Server
                 if (!response.IsSuccessStatusCode || statusCode != versionSuccessCode)
                     throw new RemoteException(statusCode, response.ReasonPhrase);
 
-                string rr = await response.Content.ReadAsStringAsync();
-                SysCommandResponse result = JsonConvert.DeserializeObject<SysCommandResponse>(rr);
+                string json = await response.Content.ReadAsStringAsync();
+                SysCommandResponse result = JsonConvert.DeserializeObject<SysCommandResponse>(json);
 
                 return new Outcome<SysCommandResponse, DataException>(result);
             }

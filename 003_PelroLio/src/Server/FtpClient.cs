@@ -129,7 +129,6 @@ namespace PelroLio.Server
                 else if (string.IsNullOrWhiteSpace(newFilename))
                     newFilename = Path.GetFileName(path);
 
-                var client = _ftpClient;
                 await _ftpClient.AutoConnect();
                 // Builds the remote path, for example ServerFolder "media" and name "a.jpg" give
                 // "/media/a.jpg". A blank folder leaves just "a.jpg", relative to the server's
@@ -137,7 +136,7 @@ namespace PelroLio.Server
                 string uploaddir = string.IsNullOrWhiteSpace(ServerFolder) ? newFilename : Path.Combine((ServerFolder.StartsWith("/") ? ServerFolder : "/" + ServerFolder), newFilename);
                 // Existing remote files are overwritten, and the remote folder is not created when
                 // absent.
-                var ret = await client.UploadFile(path, uploaddir, FtpRemoteExists.Overwrite, false);
+                var ret = await _ftpClient.UploadFile(path, uploaddir, FtpRemoteExists.Overwrite, false);
                 // Each call connects and disconnects; a throwing upload disconnects in the catch.
                 await _ftpClient.Disconnect();
                 if (ret.IsFailure())
@@ -165,10 +164,9 @@ namespace PelroLio.Server
                 else if (ServerAddress == null || !IsValidFtpServer)
                     return new Outcome<MediaModelResponse, MediaException>(new MediaException(MediaException.Types.invalidEndPoint));
 
-                var client = _ftpClient;
                 await _ftpClient.AutoConnect();
                 // A blank ServerFolder uploads into the server's current directory.
-                var ret = await client.UploadFiles(paths, (string.IsNullOrWhiteSpace(ServerFolder) ? "." : ServerFolder));
+                var ret = await _ftpClient.UploadFiles(paths, (string.IsNullOrWhiteSpace(ServerFolder) ? "." : ServerFolder));
                 await _ftpClient.Disconnect();
                 if (ret != null && ret.Any(r => r.IsFailed))
                 {

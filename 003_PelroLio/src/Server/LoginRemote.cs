@@ -26,7 +26,7 @@ namespace PelroLio.Server
         private static readonly string source = "LOGIN REMOTE";
         private static readonly string loginResource = ClientConstants.Login.Resource.ResourcePath;
         private static readonly string loginAuthHeaderKey = ClientConstants.Login.HeaderKey.Authorization;
-        private static readonly int loginSuccessCode = 200;
+        private static readonly int loginSuccessCode = (int)HttpStatusCode.OK;
 
         /// <summary>
         /// idCompany is optional and is passed on to the request model as null when omitted.
@@ -35,10 +35,8 @@ namespace PelroLio.Server
         {
             try
             {
-                HttpMethod hm = HttpMethod.Post;
-                string url = loginResource;
                 LoginModelRequest requestData = new LoginModelRequest(info, pin, idCompany);
-                _client.PrepareRequest<LoginModelRequest>(hm, url, requestData);
+                _client.PrepareRequest(HttpMethod.Post, loginResource, requestData);
 
                 HttpResponseMessage responseMessage = await _client.SendRequest();
 
@@ -95,12 +93,11 @@ namespace PelroLio.Server
         {
             try
             {
-                HttpMethod hm = HttpMethod.Post;
                 string url = ClientConstants.Login.Resource.ResourcePath;
 
                 CheckTokenModelRequest requestData = new CheckTokenModelRequest(info);
 
-                _client.PrepareRequest(hm, url, requestData);
+                _client.PrepareRequest(HttpMethod.Post, url, requestData);
 
                 HttpResponseMessage responseMessage = await _client.SendRequest();
 
@@ -125,12 +122,11 @@ namespace PelroLio.Server
         {
             try
             {
-                HttpMethod hm = HttpMethod.Post;
                 string url = ClientConstants.Login.Resource.ResourcePath;
 
                 GetEndpointModelRequest requestData = new GetEndpointModelRequest(pin, idCompany);
                 
-                _client.PrepareRequest(hm, url, requestData);
+                _client.PrepareRequest(HttpMethod.Post, url, requestData);
 
                 HttpResponseMessage responseMessage = await _client.SendRequest();
 

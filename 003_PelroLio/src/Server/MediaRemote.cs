@@ -112,7 +112,6 @@ namespace PelroLio.Server
                 if (medias == null || medias.Count == 0)
                     return new Outcome<MediaModelResponse, MediaException>(new MediaException(MediaException.Types.emptyData));
 
-                HttpMethod hm = HttpMethod.Post;
                 string url = ClientConstants.Media.Resource.ResourcePath;
 
                 List<MediaBase64Content> mediaContents = new List<MediaBase64Content>();
@@ -148,16 +147,16 @@ namespace PelroLio.Server
                 else
                     data = new SendMediaModelRequest(info, mediaContents);
                 if (useBearerAuth)
-                    _client.PrepareRequest(hm, url, data, info.Token);
+                    _client.PrepareRequest(HttpMethod.Post, url, data, info.Token);
                 else
-                    _client.PrepareRequest(hm, url, data);
+                    _client.PrepareRequest(HttpMethod.Post, url, data);
 
                 HttpResponseMessage responseMessage = await _client.SendMediaRequest();
 
                 int statusCode = (int)responseMessage.StatusCode;
 
                 // Only exactly 200 is accepted; the response body is not parsed.
-                if (!responseMessage.IsSuccessStatusCode || statusCode != 200)
+                if (!responseMessage.IsSuccessStatusCode || statusCode != (int)HttpStatusCode.OK)
                     return new Outcome<MediaModelResponse, MediaException>(new MediaException(MediaException.Types.generic, $"status code: {statusCode} reason:{responseMessage.ReasonPhrase}"));
 
                 return new Outcome<MediaModelResponse, MediaException>(new MediaModelResponse());
@@ -194,7 +193,7 @@ namespace PelroLio.Server
 
                 int statusCode = (int)response.StatusCode;
 
-                if (response.IsSuccessStatusCode && statusCode == 200)
+                if (response.IsSuccessStatusCode && statusCode == (int)HttpStatusCode.OK)
                 {
                     string getMediaResponse = await response.Content.ReadAsStringAsync();
 
@@ -224,7 +223,6 @@ namespace PelroLio.Server
                 if (medias == null || medias.Count == 0)
                     return new Outcome<MediaModelResponse, MediaException>(new MediaException(MediaException.Types.emptyData));
 
-                HttpMethod hm = HttpMethod.Post;
                 string url = ClientConstants.Media.Resource.ResourcePath;
 
                 // Credentials go as form fields next to the files instead of in an auth header.
@@ -234,13 +232,13 @@ namespace PelroLio.Server
                     {"idTrackUser", info.IdUser}
                 };
 
-                _client.PrepareMultiPartRequest(hm, url, fields, medias);
+                _client.PrepareMultiPartRequest(HttpMethod.Post, url, fields, medias);
 
                 HttpResponseMessage responseMessage = await _client.SendMediaRequest();
 
                 int statusCode = (int)responseMessage.StatusCode;
 
-                if (responseMessage.IsSuccessStatusCode && statusCode == 200)
+                if (responseMessage.IsSuccessStatusCode && statusCode == (int)HttpStatusCode.OK)
                 {
                     _ = await responseMessage.Content.ReadAsStringAsync();
 
@@ -264,8 +262,6 @@ namespace PelroLio.Server
                 if (idMedias is null || !idMedias.Any())
                     return new Outcome<GetMediaResourceResponse, MediaException>(new MediaException(MediaException.Types.emptyData));
 
-                HttpMethod hm = HttpMethod.Post;
-
                 Dictionary<string, string> fields = new Dictionary<string, string>()
                 {
                     {"token", info.Token },
@@ -274,12 +270,12 @@ namespace PelroLio.Server
 
                 // srvurl is passed as given instead of a constant resource path, so the caller
                 // picks the endpoint.
-                _client.PrepareMultiPartRequest(hm, srvurl, fields, idMedias);
+                _client.PrepareMultiPartRequest(HttpMethod.Post, srvurl, fields, idMedias);
                 HttpResponseMessage responseMessage = await _client.SendMediaRequest();
 
                 int statusCode = (int)responseMessage.StatusCode;
 
-                if (responseMessage.IsSuccessStatusCode && statusCode == 200)
+                if (responseMessage.IsSuccessStatusCode && statusCode == (int)HttpStatusCode.OK)
                 {
                     // Same entity unescaping as GetMediaViaHttpBase64, applied before
                     // deserializing.
