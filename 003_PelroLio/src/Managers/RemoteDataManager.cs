@@ -18,11 +18,11 @@ namespace PelroLio.Managers
         /// </summary>
         public static bool BkApiActivated { get; private set; }
 
-        private Client lc { get; set; }
-        private Client dc { get; set; }
-        private Client mc { get; set; }
-        private Client fv { get; set; }
-        private FtpClient ftp { get; set; }
+        private Client loginClient { get; set; }
+        private Client dataClient { get; set; }
+        private Client mediaClient { get; set; }
+        private Client fileVersionClient { get; set; }
+        private FtpClient ftpClient { get; set; }
 
         public LoginService LoginService { get; private set; }
 
@@ -30,42 +30,42 @@ namespace PelroLio.Managers
 
         public MediaService MediaServiceIstance { get; private set; }
 
-        public String CurrentApiUrl => dc?.Url;
-        public String CurrentMediaUrl => mc?.Url;
+        public String CurrentApiUrl => dataClient?.Url;
+        public String CurrentMediaUrl => mediaClient?.Url;
 
         public void DismissAll()
         {
-            lc.DismissRequest();
-            dc.DismissRequest();
-            fv.DismissRequest();
+            loginClient.DismissRequest();
+            dataClient.DismissRequest();
+            fileVersionClient.DismissRequest();
         }
 
         public void DismissDatacService()
         {
-            dc.DismissRequest();
+            dataClient.DismissRequest();
         }
 
         private RemoteDataManager()
         {
-            lc = new Client(false, false);
-            dc = new Client(false, false);
-            fv = new Client(true, false);
-            ftp = new FtpClient();
-            LoginService = new LoginService(new LoginRemote(lc));
-            DataService = new DataService(new DataRemote(dc), new FileVersionServiceRemote(fv));
+            loginClient = new Client(false, false);
+            dataClient = new Client(false, false);
+            fileVersionClient = new Client(true, false);
+            ftpClient = new FtpClient();
+            LoginService = new LoginService(new LoginRemote(loginClient));
+            DataService = new DataService(new DataRemote(dataClient), new FileVersionServiceRemote(fileVersionClient));
             // A configured, non-blank media URL takes precedence over the default media client.
             if (!string.IsNullOrWhiteSpace(MediaService.SendMediaServiceUrl))
             {
-                mc = new Client(MediaService.SendMediaServiceUrl, true);
+                mediaClient = new Client(MediaService.SendMediaServiceUrl, true);
             }
             else
             {
-                mc = new Client(false, true);
+                mediaClient = new Client(false, true);
             }
-            MediaServiceIstance = new MediaService(new MediaRemote(mc, this.ftp));
+            MediaServiceIstance = new MediaService(new MediaRemote(mediaClient, this.ftpClient));
         }
 
-        public bool FtpServerConfigured => this.ftp != null && this.ftp.IsValidFtpServer;
+        public bool FtpServerConfigured => this.ftpClient != null && this.ftpClient.IsValidFtpServer;
 
         public static void NewInstance()
         {
@@ -82,15 +82,15 @@ namespace PelroLio.Managers
                 MediaService.SendMediaServiceUrl = newUrl;
                 if (!string.IsNullOrWhiteSpace(MediaService.SendMediaServiceUrl))
                 {
-                    mc = new Client(MediaService.SendMediaServiceUrl, true);
+                    mediaClient = new Client(MediaService.SendMediaServiceUrl, true);
                 }
                 else
                 {
-                    mc = new Client(false, true);
+                    mediaClient = new Client(false, true);
                 }
                 // With no instance yet, a full manager is built instead of only the media service.
                 if (instance != null)
-                    MediaServiceIstance = new MediaService(new MediaRemote(mc, this.ftp));
+                    MediaServiceIstance = new MediaService(new MediaRemote(mediaClient, this.ftpClient));
                 else
                     instance = new RemoteDataManager();
             }
@@ -145,7 +145,7 @@ namespace PelroLio.Managers
             {
                 if (!string.IsNullOrWhiteSpace(Client.BackupBaseUrl))
                 {
-                    bool _BkApiActivated = BkApiActivated;
+                    bool wasBkApiActivated = BkApiActivated;
                     BkApiActivated = false; //test main baseurl
 
                     if (!await IsAvailable(ClientConstants.BaseEndpoint.BaseApi))
@@ -155,11 +155,11 @@ namespace PelroLio.Managers
 
                     // Clients are switched only when the state actually changes, so repeated
                     // checks with the same result leave them untouched.
-                    if (BkApiActivated != _BkApiActivated)
+                    if (BkApiActivated != wasBkApiActivated)
                     {
                         // Only the login and data clients follow the backup switch.
-                        lc.SetBackup(BkApiActivated);
-                        dc.SetBackup(BkApiActivated);
+                        loginClient.SetBackup(BkApiActivated);
+                        dataClient.SetBackup(BkApiActivated);
                     }
                 }
                 return !BkApiActivated;
