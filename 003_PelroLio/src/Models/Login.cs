@@ -13,10 +13,9 @@ namespace PelroLio.Models
         public object Data { get; set; }
 
         /// <summary>
-        /// idMission is optional and is serialized as null when omitted; the parameter spelling
-        /// idConpany still maps to the idCompany JSON key.
+        /// idMission is optional and is serialized as null when omitted.
         /// </summary>
-        public LoginModelRequest(SysInfoModel info, string pin, string idConpany, string idMission = null)
+        public LoginModelRequest(SysInfoModel info, string pin, string idCompany, string idMission = null)
             : base(info, null)
         {
             ACTION_REQ_CODE = EN_REQ_ACTION.auth;
@@ -24,7 +23,7 @@ namespace PelroLio.Models
             {
                 pin = pin,
                 idMission = idMission,
-                idCompany = idConpany
+                idCompany = idCompany
             };
         }
     }

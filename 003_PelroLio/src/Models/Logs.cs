@@ -65,12 +65,12 @@ namespace PelroLio.Models
             Description = description;
             // UTC fields come from the converted value, while Date and Time below keep the
             // caller's local clock.
-            var timeStampOffset = dateTimeLog.ToUniversalTime();
-            UtcDateTime = timeStampOffset.ToString("yyyyMMddHHmmss");
+            var utcTime = dateTimeLog.ToUniversalTime();
+            UtcDateTime = utcTime.ToString("yyyyMMddHHmmss");
             // The caller's clock minus UTC: for 16:04:05 at +01:00 this yields "010000".
-            UtcOffset = (dateTimeLog - timeStampOffset).ToOffsetString();
+            UtcOffset = (dateTimeLog - utcTime).ToOffsetString();
             // Ticks of the UTC time: 100 ns units since 0001-01-01.
-            TimeStamp = timeStampOffset.Ticks;
+            TimeStamp = utcTime.Ticks;
             Date = dateTimeLog.ToString("yyyyMMdd");
             Time = dateTimeLog.ToString("HHmmss");
         }

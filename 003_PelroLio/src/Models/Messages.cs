@@ -47,11 +47,10 @@ namespace PelroLio.Models
         {
             ACTION_REQ_CODE = EN_REQ_ACTION.putMessages;
             // Wrapped so the list serializes under the "message" key.
-            var data = new _PutDataMessage()
+            Data = new _PutDataMessage()
             {
                 Messages = messages
             };
-            Data = data;
         }
     }
 
@@ -79,11 +78,10 @@ namespace PelroLio.Models
             : base(info, null)
         {
             ACTION_REQ_CODE = EN_REQ_ACTION.putMessagesStatus;
-            var data = new _PutDataStateMessage()
+            Data = new _PutDataStateMessage()
             {
                 Messages = messageStates
             };
-            Data = data;
         }
     }
 

@@ -9,7 +9,7 @@ namespace PelroLio.Models
     /// </summary>
     public class REM_IDPaymentModel
     {
-        #region Extensions
+        #region Properties
         [JsonProperty("id")]
         public string ID { get; set; }
 

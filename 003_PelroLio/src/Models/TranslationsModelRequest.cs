@@ -11,11 +11,11 @@ namespace PelroLio.Models
         /// <summary>
         /// A null language is still sent, as {"language": null} inside "data".
         /// </summary>
-        public TranslationsModelRequest(SysInfoModel sys, String langauge=null) : base (sys)
+        public TranslationsModelRequest(SysInfoModel sys, String language=null) : base (sys)
         {
             ACTION_REQ_CODE = EN_REQ_ACTION.getTranslations;
             // An anonymous object, so the key is the lower-case "language" as written here.
-            Data = new { language = langauge };
+            Data = new { language = language };
         }
     }
 }
