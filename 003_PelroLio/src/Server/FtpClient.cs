@@ -29,7 +29,7 @@ namespace PelroLio.Server
         /// Every read cancels whatever token is outstanding and starts a fresh 25-second timeout,
         /// so only the newest request stays live.
         /// </summary>
-        private CancellationToken NewCT
+        private CancellationToken NewCancellationToken
         {
             get
             {
@@ -93,7 +93,7 @@ namespace PelroLio.Server
             try
             {
                 // Cancelling does not replace cts, so after this call the same source stays
-                // cancelled until NewCT creates another.
+                // cancelled until NewCancellationToken creates another.
                 if (cts != null && cts.Token != CancellationToken.None)
                 {
                     if (cts.Token.CanBeCanceled)
@@ -133,13 +133,13 @@ namespace PelroLio.Server
                 // Builds the remote path, for example ServerFolder "media" and name "a.jpg" give
                 // "/media/a.jpg". A blank folder leaves just "a.jpg", relative to the server's
                 // current directory.
-                string uploaddir = string.IsNullOrWhiteSpace(ServerFolder) ? newFilename : Path.Combine((ServerFolder.StartsWith("/") ? ServerFolder : "/" + ServerFolder), newFilename);
+                string remotePath = string.IsNullOrWhiteSpace(ServerFolder) ? newFilename : Path.Combine((ServerFolder.StartsWith("/") ? ServerFolder : "/" + ServerFolder), newFilename);
                 // Existing remote files are overwritten, and the remote folder is not created when
                 // absent.
-                var ret = await _ftpClient.UploadFile(path, uploaddir, FtpRemoteExists.Overwrite, false);
+                var status = await _ftpClient.UploadFile(path, remotePath, FtpRemoteExists.Overwrite, false);
                 // Each call connects and disconnects; a throwing upload disconnects in the catch.
                 await _ftpClient.Disconnect();
-                if (ret.IsFailure())
+                if (status.IsFailure())
                 {
                     return new Outcome<MediaModelResponse, MediaException>(new MediaException(MediaException.Types.ftpError));
                 }
@@ -166,9 +166,9 @@ namespace PelroLio.Server
 
                 await _ftpClient.AutoConnect();
                 // A blank ServerFolder uploads into the server's current directory.
-                var ret = await _ftpClient.UploadFiles(paths, (string.IsNullOrWhiteSpace(ServerFolder) ? "." : ServerFolder));
+                var results = await _ftpClient.UploadFiles(paths, (string.IsNullOrWhiteSpace(ServerFolder) ? "." : ServerFolder));
                 await _ftpClient.Disconnect();
-                if (ret != null && ret.Any(r => r.IsFailed))
+                if (results != null && results.Any(r => r.IsFailed))
                 {
                     return new Outcome<MediaModelResponse, MediaException>(new MediaException(MediaException.Types.ftpError));
                 }
